@@ -1,0 +1,136 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.InteropServices.ComTypes;
+using System.Collections;
+using System.Reflection;
+
+namespace Decal.Interop.Controls
+{
+	/// <summary>
+	/// IScrollerEvents_EventProvider allows IScrollerEvents interface to be used as connection point.
+	/// </summary>
+	internal sealed partial class IScrollerEvents_EventProvider : IScrollerEvents_Event, IDisposable
+	{
+		private IConnectionPointContainer m_ConnectionPointContainer;
+		private ArrayList m_aEventSinkHelpers;
+		private IConnectionPoint m_ConnectionPoint;
+
+		/// <summary>
+		/// Initialize event provider.
+		/// </summary>
+		private void Init()
+		{
+			IConnectionPoint tmpConnectionPoint = null;
+			Guid tmpIID = new Guid(0xDEE67370, 0x16C9, 0x4F81, 0x80, 0xCC, 0x1F, 0x1B, 0x61, 0x11, 0x22, 0x99);
+			m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out tmpConnectionPoint);
+			m_ConnectionPoint = tmpConnectionPoint;
+			m_aEventSinkHelpers = new ArrayList();
+		}
+
+		/// <summary>
+		/// Notify whenever scroller control begin to be destroyed.
+		/// </summary>
+		public event IScrollerEvents_DestroyEventHandler Destroy
+		{
+			add
+			{
+				lock(this)
+				{
+					if (m_ConnectionPoint == null)
+						Init();
+					IScrollerEvents_SinkHelper tmpSinkHelper = new IScrollerEvents_SinkHelper();
+					int tmpCookie;
+					m_ConnectionPoint.Advise(tmpSinkHelper, out tmpCookie);
+					tmpSinkHelper.m_dwCookie = tmpCookie;
+					tmpSinkHelper.m_DestroyDelegate = value;
+					m_aEventSinkHelpers.Add(tmpSinkHelper);
+				}
+			}
+			remove
+			{
+				lock(this)
+				{
+					if (m_aEventSinkHelpers == null)
+						return;
+					int cnt = m_aEventSinkHelpers.Count, i = 0;
+					for (; i < cnt; i++)
+					{
+						IScrollerEvents_SinkHelper tmpSinkHelper = (IScrollerEvents_SinkHelper)m_aEventSinkHelpers[i];
+						if (tmpSinkHelper.m_DestroyDelegate != null && tmpSinkHelper.m_DestroyDelegate.Equals(value))
+						{
+							m_aEventSinkHelpers.RemoveAt(i);
+							m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
+							if (cnt == 1)
+							{
+								Marshal.ReleaseComObject(m_ConnectionPoint);
+								m_ConnectionPoint = null;
+								m_aEventSinkHelpers = null;
+							}
+							break;
+						}
+					}
+				}
+			}
+		}
+
+		/// <summary>
+		/// Notify whenever scroller control is changed.
+		/// </summary>
+		public event IScrollerEvents_ChangeEventHandler Change
+		{
+			add
+			{
+				lock(this)
+				{
+					if (m_ConnectionPoint == null)
+						Init();
+					IScrollerEvents_SinkHelper tmpSinkHelper = new IScrollerEvents_SinkHelper();
+					int tmpCookie;
+					m_ConnectionPoint.Advise(tmpSinkHelper, out tmpCookie);
+					tmpSinkHelper.m_dwCookie = tmpCookie;
+					tmpSinkHelper.m_ChangeDelegate = value;
+					m_aEventSinkHelpers.Add(tmpSinkHelper);
+				}
+			}
+			remove
+			{
+				lock(this)
+				{
+					if (m_aEventSinkHelpers == null)
+						return;
+					int cnt = m_aEventSinkHelpers.Count, i = 0;
+					for (; i < cnt; i++)
+					{
+						IScrollerEvents_SinkHelper tmpSinkHelper = (IScrollerEvents_SinkHelper)m_aEventSinkHelpers[i];
+						if (tmpSinkHelper.m_ChangeDelegate != null && tmpSinkHelper.m_ChangeDelegate.Equals(value))
+						{
+							m_aEventSinkHelpers.RemoveAt(i);
+							m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
+							if (cnt == 1)
+							{
+								Marshal.ReleaseComObject(m_ConnectionPoint);
+								m_ConnectionPoint = null;
+								m_aEventSinkHelpers = null;
+							}
+							break;
+						}
+					}
+				}
+			}
+		}
+
+		/// <summary>
+		/// Construct event provider.
+		/// </summary>
+		public IScrollerEvents_EventProvider(Object pIConnectPtCont)
+		{
+			m_ConnectionPointContainer = (IConnectionPointContainer)pIConnectPtCont;
+		}
+
+		public void Dispose()
+		{
+			typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
+			GC.SuppressFinalize(this);
+		}
+	}
+}

@@ -1,0 +1,348 @@
+using System;
+using System.Collections;
+using System.Runtime.InteropServices;
+using System.Runtime.InteropServices.ComTypes;
+using System.Threading;
+using Decal.Interop.Controls;
+
+namespace Decal.Interop.Controls
+{
+	internal sealed class ICommandEvents_EventProvider : ICommandEvents_Event, IDisposable
+	{
+		private IConnectionPointContainer m_ConnectionPointContainer;
+		private ArrayList m_aEventSinkHelpers;
+		private IConnectionPoint m_ConnectionPoint;
+
+		public ICommandEvents_EventProvider(object RCWObject)
+		{
+			this.m_ConnectionPointContainer = (IConnectionPointContainer)RCWObject;
+		}
+
+		private void Init()
+		{
+			IConnectionPoint connectionPoint = null;
+			Guid gUID = new Guid(new byte[]
+			{
+				161,
+				211,
+				41,
+				240,
+				175,
+				41,
+				239,
+				69,
+				146,
+				126,
+				114,
+				159,
+				237,
+				216,
+				116,
+				3
+			});
+			this.m_ConnectionPointContainer.FindConnectionPoint(ref gUID, out connectionPoint);
+			this.m_ConnectionPoint = (IConnectionPoint)connectionPoint;
+			this.m_aEventSinkHelpers = new ArrayList();
+		}
+
+		public event ICommandEvents_DestroyEventHandler Destroy
+		{
+			add
+			{
+				Monitor.Enter(this);
+				try
+				{
+					if (this.m_ConnectionPoint == null)
+					{
+						this.Init();
+					}
+					ICommandEvents_SinkHelper iCommandEvents_SinkHelper = new ICommandEvents_SinkHelper();
+					int dwCookie = 0;
+					this.m_ConnectionPoint.Advise(iCommandEvents_SinkHelper, out dwCookie);
+					iCommandEvents_SinkHelper.m_dwCookie = dwCookie;
+					iCommandEvents_SinkHelper.m_DestroyDelegate = value;
+					this.m_aEventSinkHelpers.Add(iCommandEvents_SinkHelper);
+				}
+				finally
+				{
+					Monitor.Exit(this);
+				}
+			}
+			remove
+			{
+				Monitor.Enter(this);
+				try
+				{
+					if (this.m_aEventSinkHelpers != null)
+					{
+						int count = this.m_aEventSinkHelpers.Count;
+						for (int i = 0; i < count; i++)
+						{
+							ICommandEvents_SinkHelper iCommandEvents_SinkHelper = (ICommandEvents_SinkHelper)this.m_aEventSinkHelpers[i];
+							if (iCommandEvents_SinkHelper.m_DestroyDelegate != null)
+							{
+								if ((iCommandEvents_SinkHelper.m_DestroyDelegate.Equals(value) ? 1 : 0) != 0)
+								{
+									this.m_aEventSinkHelpers.RemoveAt(i);
+									this.m_ConnectionPoint.Unadvise(iCommandEvents_SinkHelper.m_dwCookie);
+									if (count == 1)
+									{
+										Marshal.ReleaseComObject(this.m_ConnectionPoint);
+										this.m_ConnectionPoint = null;
+										this.m_aEventSinkHelpers = null;
+									}
+									break;
+								}
+							}
+						}
+					}
+				}
+				finally
+				{
+					Monitor.Exit(this);
+				}
+			}
+		}
+
+		public event ICommandEvents_HitEventHandler Hit
+		{
+			add
+			{
+				Monitor.Enter(this);
+				try
+				{
+					if (this.m_ConnectionPoint == null)
+					{
+						this.Init();
+					}
+					ICommandEvents_SinkHelper iCommandEvents_SinkHelper = new ICommandEvents_SinkHelper();
+					int dwCookie = 0;
+					this.m_ConnectionPoint.Advise(iCommandEvents_SinkHelper, out dwCookie);
+					iCommandEvents_SinkHelper.m_dwCookie = dwCookie;
+					iCommandEvents_SinkHelper.m_HitDelegate = value;
+					this.m_aEventSinkHelpers.Add(iCommandEvents_SinkHelper);
+				}
+				finally
+				{
+					Monitor.Exit(this);
+				}
+			}
+			remove
+			{
+				Monitor.Enter(this);
+				try
+				{
+					if (this.m_aEventSinkHelpers != null)
+					{
+						int count = this.m_aEventSinkHelpers.Count;
+						for (int i = 0; i < count; i++)
+						{
+							ICommandEvents_SinkHelper iCommandEvents_SinkHelper = (ICommandEvents_SinkHelper)this.m_aEventSinkHelpers[i];
+							if (iCommandEvents_SinkHelper.m_HitDelegate != null)
+							{
+								if ((iCommandEvents_SinkHelper.m_HitDelegate.Equals(value) ? 1 : 0) != 0)
+								{
+									this.m_aEventSinkHelpers.RemoveAt(i);
+									this.m_ConnectionPoint.Unadvise(iCommandEvents_SinkHelper.m_dwCookie);
+									if (count == 1)
+									{
+										Marshal.ReleaseComObject(this.m_ConnectionPoint);
+										this.m_ConnectionPoint = null;
+										this.m_aEventSinkHelpers = null;
+									}
+									break;
+								}
+							}
+						}
+					}
+				}
+				finally
+				{
+					Monitor.Exit(this);
+				}
+			}
+		}
+
+		public event ICommandEvents_UnhitEventHandler Unhit
+		{
+			add
+			{
+				Monitor.Enter(this);
+				try
+				{
+					if (this.m_ConnectionPoint == null)
+					{
+						this.Init();
+					}
+					ICommandEvents_SinkHelper iCommandEvents_SinkHelper = new ICommandEvents_SinkHelper();
+					int dwCookie = 0;
+					this.m_ConnectionPoint.Advise(iCommandEvents_SinkHelper, out dwCookie);
+					iCommandEvents_SinkHelper.m_dwCookie = dwCookie;
+					iCommandEvents_SinkHelper.m_UnhitDelegate = value;
+					this.m_aEventSinkHelpers.Add(iCommandEvents_SinkHelper);
+				}
+				finally
+				{
+					Monitor.Exit(this);
+				}
+			}
+			remove
+			{
+				Monitor.Enter(this);
+				try
+				{
+					if (this.m_aEventSinkHelpers != null)
+					{
+						int count = this.m_aEventSinkHelpers.Count;
+						for (int i = 0; i < count; i++)
+						{
+							ICommandEvents_SinkHelper iCommandEvents_SinkHelper = (ICommandEvents_SinkHelper)this.m_aEventSinkHelpers[i];
+							if (iCommandEvents_SinkHelper.m_UnhitDelegate != null)
+							{
+								if ((iCommandEvents_SinkHelper.m_UnhitDelegate.Equals(value) ? 1 : 0) != 0)
+								{
+									this.m_aEventSinkHelpers.RemoveAt(i);
+									this.m_ConnectionPoint.Unadvise(iCommandEvents_SinkHelper.m_dwCookie);
+									if (count == 1)
+									{
+										Marshal.ReleaseComObject(this.m_ConnectionPoint);
+										this.m_ConnectionPoint = null;
+										this.m_aEventSinkHelpers = null;
+									}
+									break;
+								}
+							}
+						}
+					}
+				}
+				finally
+				{
+					Monitor.Exit(this);
+				}
+			}
+		}
+
+		public event ICommandEvents_AcceptedEventHandler Accepted
+		{
+			add
+			{
+				Monitor.Enter(this);
+				try
+				{
+					if (this.m_ConnectionPoint == null)
+					{
+						this.Init();
+					}
+					ICommandEvents_SinkHelper iCommandEvents_SinkHelper = new ICommandEvents_SinkHelper();
+					int dwCookie = 0;
+					this.m_ConnectionPoint.Advise(iCommandEvents_SinkHelper, out dwCookie);
+					iCommandEvents_SinkHelper.m_dwCookie = dwCookie;
+					iCommandEvents_SinkHelper.m_AcceptedDelegate = value;
+					this.m_aEventSinkHelpers.Add(iCommandEvents_SinkHelper);
+				}
+				finally
+				{
+					Monitor.Exit(this);
+				}
+			}
+			remove
+			{
+				Monitor.Enter(this);
+				try
+				{
+					if (this.m_aEventSinkHelpers != null)
+					{
+						int count = this.m_aEventSinkHelpers.Count;
+						for (int i = 0; i < count; i++)
+						{
+							ICommandEvents_SinkHelper iCommandEvents_SinkHelper = (ICommandEvents_SinkHelper)this.m_aEventSinkHelpers[i];
+							if (iCommandEvents_SinkHelper.m_AcceptedDelegate != null)
+							{
+								if ((iCommandEvents_SinkHelper.m_AcceptedDelegate.Equals(value) ? 1 : 0) != 0)
+								{
+									this.m_aEventSinkHelpers.RemoveAt(i);
+									this.m_ConnectionPoint.Unadvise(iCommandEvents_SinkHelper.m_dwCookie);
+									if (count == 1)
+									{
+										Marshal.ReleaseComObject(this.m_ConnectionPoint);
+										this.m_ConnectionPoint = null;
+										this.m_aEventSinkHelpers = null;
+									}
+									break;
+								}
+							}
+						}
+					}
+				}
+				finally
+				{
+					Monitor.Exit(this);
+				}
+			}
+		}
+
+		public event ICommandEvents_CanceledEventHandler Canceled
+		{
+			add
+			{
+				Monitor.Enter(this);
+				try
+				{
+					if (this.m_ConnectionPoint == null)
+					{
+						this.Init();
+					}
+					ICommandEvents_SinkHelper iCommandEvents_SinkHelper = new ICommandEvents_SinkHelper();
+					int dwCookie = 0;
+					this.m_ConnectionPoint.Advise(iCommandEvents_SinkHelper, out dwCookie);
+					iCommandEvents_SinkHelper.m_dwCookie = dwCookie;
+					iCommandEvents_SinkHelper.m_CanceledDelegate = value;
+					this.m_aEventSinkHelpers.Add(iCommandEvents_SinkHelper);
+				}
+				finally
+				{
+					Monitor.Exit(this);
+				}
+			}
+			remove
+			{
+				Monitor.Enter(this);
+				try
+				{
+					if (this.m_aEventSinkHelpers != null)
+					{
+						int count = this.m_aEventSinkHelpers.Count;
+						for (int i = 0; i < count; i++)
+						{
+							ICommandEvents_SinkHelper iCommandEvents_SinkHelper = (ICommandEvents_SinkHelper)this.m_aEventSinkHelpers[i];
+							if (iCommandEvents_SinkHelper.m_CanceledDelegate != null)
+							{
+								if ((iCommandEvents_SinkHelper.m_CanceledDelegate.Equals(value) ? 1 : 0) != 0)
+								{
+									this.m_aEventSinkHelpers.RemoveAt(i);
+									this.m_ConnectionPoint.Unadvise(iCommandEvents_SinkHelper.m_dwCookie);
+									if (count == 1)
+									{
+										Marshal.ReleaseComObject(this.m_ConnectionPoint);
+										this.m_ConnectionPoint = null;
+										this.m_aEventSinkHelpers = null;
+									}
+									break;
+								}
+							}
+						}
+					}
+				}
+				finally
+				{
+					Monitor.Exit(this);
+				}
+			}
+		}
+
+		public void Dispose()
+		{
+			GC.SuppressFinalize(this);
+		}
+	}
+}

@@ -1,0 +1,12 @@
+using System.Runtime.InteropServices;
+
+#pragma warning disable 0109
+
+namespace Decal.Interop.Controls
+{
+    /// <summary>
+    /// Handler for an edit's Destroy event, given the control ID.
+    /// </summary>
+    [ComVisible(false)]
+    public delegate void IEditEvents_DestroyEventHandler(int nID);
+}

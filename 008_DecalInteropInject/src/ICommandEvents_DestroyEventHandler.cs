@@ -1,0 +1,24 @@
+using System;
+using System.Diagnostics.CodeAnalysis;
+using System.Runtime.InteropServices;
+
+namespace Decal.Interop.Inject
+{
+	/// <summary>
+	/// Handler for the Destroy event, dispid 1. It is managed-only and not visible to COM. The nID
+	/// argument carries the ID of the control that raised the event.
+	/// </summary>
+	[SuppressMessage("Microsoft.Naming", "CA1716", Justification = "Delegate type must be named as specified.")]
+	[SuppressMessage("Microsoft.Naming", "CA1711", Justification = "Delegate type must be named as specified.")]
+	[SuppressMessage("Microsoft.Design", "CA1049", Justification = "Delegate type must be named as specified.")]
+	[SuppressMessage("Microsoft.Design", "CA1057", Justification = "Delegate type must be named as specified.")]
+	[SuppressMessage("Microsoft.Design", "CA1059", Justification = "Delegate type must be named as specified.")]
+	[SuppressMessage("Microsoft.Design", "CA1063", Justification = "Delegate type must be named as specified.")]
+	[SuppressMessage("Microsoft.Design", "CA1069", Justification = "Delegate type must be named as specified.")]
+	[SuppressMessage("Microsoft.Design", "CA1027", Justification = "Delegate type must be named as specified.")]
+	[SuppressMessage("Microsoft.Design", "CA1034", Justification = "Delegate type must be named as specified.")]
+	[SuppressMessage("Microsoft.Naming", "CA1720", Justification = "Delegate type must be named as specified.")]
+	[SuppressMessage("Microsoft.Naming", "CA1705", Justification = "Delegate type must be named as specified.")]
+	[ComVisible(false)]
+	public delegate void ICommandEvents_DestroyEventHandler([In] int nID);
+}
