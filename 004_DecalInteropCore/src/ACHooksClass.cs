@@ -234,5 +234,15 @@ namespace Decal.Interop.Core
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60020055)]
         public virtual extern float ObjectHeight([In] int lObjectID);
+        public virtual extern event IACHooksEvents_ObjectDestroyedEventHandler ObjectDestroyed;
+        public virtual extern event IACHooksEvents_ChatTextInterceptEventHandler ChatTextIntercept;
+        public virtual extern event IACHooksEvents_ChatParserInterceptEventHandler ChatParserIntercept;
+        public virtual extern event IACHooksEvents_StatusTextInterceptEventHandler StatusTextIntercept;
+        public virtual extern event IACHooksEvents_ObjectSelectedEventHandler ObjectSelected;
+        public virtual extern event IACHooksEvents_MessageProcessedEventHandler MessageProcessed;
+        public virtual extern event IACHooksEvents_AC3DRegionChangedEventHandler AC3DRegionChanged;
+        public virtual extern event IACHooksEvents_ContainerOpenedEventHandler ContainerOpened;
+        public virtual extern event IACHooksEvents_ChatClickInterceptEventHandler ChatClickIntercept;
+        public virtual extern event IACHooksEvents_RenderPreUIEventHandler RenderPreUI;
     }
 }

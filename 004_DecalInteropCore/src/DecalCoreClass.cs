@@ -82,5 +82,7 @@ namespace Decal.Interop.Core
         public virtual extern bool KillBitCheckByGUID([In, MarshalAs(UnmanagedType.BStr)] string bstrGuid, [MarshalAs(UnmanagedType.BStr)] string bstrVersion);
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool KillBitCheckByProgID([In, MarshalAs(UnmanagedType.BStr)] string bstProgID, [MarshalAs(UnmanagedType.BStr)] string bstrVersion);
+        public virtual extern event IDecalEvents_InitializeCompleteEventHandler InitializeComplete;
+        public virtual extern event IDecalEvents_TerminateCompleteEventHandler TerminateComplete;
     }
 }

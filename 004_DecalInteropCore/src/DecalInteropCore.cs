@@ -336,6 +336,96 @@ namespace Decal.Interop.Core
 	}
 
 	/// <summary>
+	/// Interface ACHooks, the coclass interface of ACHooksClass
+	/// </summary>
+	[ComImport()]
+	[Guid("93FD982E-D1CE-46C3-9428-532ACCDA06CE")]
+	[CoClass(typeof(ACHooksClass))]
+	public interface ACHooks : IACHooks, IACHooksEvents_Event
+	{
+	}
+
+	/// <summary>
+	/// Interface ActiveXSurrogate, the coclass interface of ActiveXSurrogateClass
+	/// </summary>
+	[ComImport()]
+	[Guid("E182005F-6A67-48B5-A50F-464340105330")]
+	[CoClass(typeof(ActiveXSurrogateClass))]
+	public interface ActiveXSurrogate : IDecalFileSurrogate
+	{
+	}
+
+	/// <summary>
+	/// Interface DecalCore, the coclass interface of DecalCoreClass
+	/// </summary>
+	[ComImport()]
+	[Guid("A38715BB-91E7-4C66-95F9-363096F29760")]
+	[CoClass(typeof(DecalCoreClass))]
+	public interface DecalCore : IDecalCore, IDecalEvents_Event
+	{
+	}
+
+	/// <summary>
+	/// Interface DecalEnum, the coclass interface of DecalEnumClass
+	/// </summary>
+	[ComImport()]
+	[Guid("FFA32A7A-EFAF-484A-B358-8802DBBAB0EC")]
+	[CoClass(typeof(DecalEnumClass))]
+	public interface DecalEnum : IDecalEnum
+	{
+	}
+
+	/// <summary>
+	/// Interface PluginSite2, the coclass interface of PluginSite2Class
+	/// </summary>
+	[ComImport()]
+	[Guid("FF37AF34-3CAE-4235-9D85-6EE6976903D6")]
+	[CoClass(typeof(PluginSite2Class))]
+	public interface PluginSite2 : IPluginSite2
+	{
+	}
+
+	/// <summary>
+	/// Interface SurrogateRemove, the coclass interface of SurrogateRemoveClass
+	/// </summary>
+	[ComImport()]
+	[Guid("6A188D19-EC3D-409D-8190-7975FEEE2081")]
+	[CoClass(typeof(SurrogateRemoveClass))]
+	public interface SurrogateRemove : IDecalUninstall
+	{
+	}
+
+	/// <summary>
+	/// Interface IACHooksEvents_Event, the .NET events of the source interface IACHooksEvents
+	/// </summary>
+	[ComVisible(false)]
+	[ComEventInterface(typeof(IACHooksEvents), typeof(IACHooksEvents_EventProvider))]
+	public interface IACHooksEvents_Event
+	{
+		event IACHooksEvents_ObjectDestroyedEventHandler ObjectDestroyed;
+		event IACHooksEvents_ChatTextInterceptEventHandler ChatTextIntercept;
+		event IACHooksEvents_ChatParserInterceptEventHandler ChatParserIntercept;
+		event IACHooksEvents_StatusTextInterceptEventHandler StatusTextIntercept;
+		event IACHooksEvents_ObjectSelectedEventHandler ObjectSelected;
+		event IACHooksEvents_MessageProcessedEventHandler MessageProcessed;
+		event IACHooksEvents_AC3DRegionChangedEventHandler AC3DRegionChanged;
+		event IACHooksEvents_ContainerOpenedEventHandler ContainerOpened;
+		event IACHooksEvents_ChatClickInterceptEventHandler ChatClickIntercept;
+		event IACHooksEvents_RenderPreUIEventHandler RenderPreUI;
+	}
+
+	/// <summary>
+	/// Interface IDecalEvents_Event, the .NET events of the source interface IDecalEvents
+	/// </summary>
+	[ComVisible(false)]
+	[ComEventInterface(typeof(IDecalEvents), typeof(IDecalEvents_EventProvider))]
+	public interface IDecalEvents_Event
+	{
+		event IDecalEvents_InitializeCompleteEventHandler InitializeComplete;
+		event IDecalEvents_TerminateCompleteEventHandler TerminateComplete;
+	}
+
+	/// <summary>
 	/// Delegate IDecalEvents_InitializeCompleteEventHandler 
 	/// </summary>
 	[ComVisible(false)]

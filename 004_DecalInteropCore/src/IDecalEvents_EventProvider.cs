@@ -7,6 +7,7 @@
  */
 using System;
 using System.Collections;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.ComTypes;
 using System.Threading;
@@ -185,11 +186,40 @@ namespace Decal.Interop.Core
 		}
 
 		/// <summary>
+		/// Unadvises every sink still advised and releases the connection point. Failures are
+		/// swallowed, as a finalizer must not throw.
+		/// </summary>
+		~IDecalEvents_EventProvider()
+		{
+			Monitor.Enter(this);
+			try
+			{
+				if (m_ConnectionPoint != null)
+				{
+					int count = m_aEventSinkHelpers.Count;
+					for (int index = 0; index < count; index++)
+					{
+						IDecalEvents_SinkHelper iDecalEvents_SinkHelper = (IDecalEvents_SinkHelper)m_aEventSinkHelpers[index];
+						m_ConnectionPoint.Unadvise(iDecalEvents_SinkHelper.m_dwCookie);
+					}
+					Marshal.ReleaseComObject(m_ConnectionPoint);
+				}
+			}
+			catch (Exception)
+			{
+			}
+			finally
+			{
+				Monitor.Exit(this);
+			}
+		}
+
+		/// <summary>
 		/// Same cleanup as the finalizer, then finalization is suppressed for this instance.
 		/// </summary>
 		public void Dispose()
 		{
-			Finalize();
+			typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
 			GC.SuppressFinalize(this);
 		}
 	}
