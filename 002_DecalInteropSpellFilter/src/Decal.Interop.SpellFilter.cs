@@ -2,6 +2,7 @@ namespace Decal.Interop.SpellFilter
 {
     using System;
     using System.Collections;
+    using System.Reflection;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
     using System.Runtime.InteropServices.ComTypes;
@@ -190,8 +191,58 @@ namespace Decal.Interop.SpellFilter
         /// </summary>
         public void Dispose()
         {
-            this.Finalize();
+            typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
             GC.SuppressFinalize(this);
+        }
+
+        /// <summary>
+        /// Unadvises every helper still advised and releases the connection point. Failures are
+        /// swallowed, as a finalizer must not throw.
+        /// </summary>
+        ~_ISpellsEvents_EventProvider()
+        {
+            Monitor.Enter(this);
+            try
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    int count = this.m_aEventSinkHelpers.Count;
+                    for (int index = 0; index < count; index++)
+                    {
+                        _ISpellsEvents_SinkHelper helper = (_ISpellsEvents_SinkHelper) this.m_aEventSinkHelpers[index];
+                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                }
+            }
+            catch (Exception)
+            {
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
+        }
+
+        /// <summary>
+        /// The events of _ISpellsEvents_Event, each handed to its add_/remove_ method.
+        /// </summary>
+        event _ISpellsEvents_LoginEventHandler _ISpellsEvents_Event.Login
+        {
+            add { this.add_Login(value); }
+            remove { this.remove_Login(value); }
+        }
+
+        event _ISpellsEvents_Spellbook_AddEventHandler _ISpellsEvents_Event.Spellbook_Add
+        {
+            add { this.add_Spellbook_Add(value); }
+            remove { this.remove_Spellbook_Add(value); }
+        }
+
+        event _ISpellsEvents_Spellbook_DeleteEventHandler _ISpellsEvents_Event.Spellbook_Delete
+        {
+            add { this.add_Spellbook_Delete(value); }
+            remove { this.remove_Spellbook_Delete(value); }
         }
 
         /// <summary>
@@ -325,6 +376,14 @@ namespace Decal.Interop.SpellFilter
     }
 
     /// <summary>
+    /// What ISpells hands out for a spell component. The files hold no interface or class behind
+    /// it and no caller uses a member of it, so it declares none.
+    /// </summary>
+    public interface Component
+    {
+    }
+
+    /// <summary>
     /// Get and set of Misc share DispId 0x10, and Misc2 uses 0x21 for both. Each pair is one
     /// indexed property keyed by MiscNum.
     /// </summary>
@@ -357,6 +416,14 @@ namespace Decal.Interop.SpellFilter
         Component get_ComponentByName([In, MarshalAs(UnmanagedType.BStr)] string CompName);
     }
 
+    /// <summary>
+    /// Coclass interface of SpellClass. It carries the GUID of ISpell.
+    /// </summary>
+    [ComImport, Guid("B445A795-77B4-4069-9129-BB2A97651CFA"), CoClass(typeof(SpellClass))]
+    public interface Spell : ISpell
+    {
+    }
+
     [ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("3040368A-B77A-4FE1-B8CC-D77FA3F36A6D"), ClassInterface(ClassInterfaceType.None)]
     public class SpellClass : ISpell, Spell
     {
@@ -368,6 +435,15 @@ namespace Decal.Interop.SpellFilter
         public virtual extern void set_Misc([In, MarshalAs(UnmanagedType.I4)] int MiscNum, [In, MarshalAs(UnmanagedType.I4)] int pVal);
         [DispId(0x21), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void set_Misc2([In, MarshalAs(UnmanagedType.I4)] int MiscNum, [In, MarshalAs(UnmanagedType.I4)] int pVal);
+    }
+
+    /// <summary>
+    /// Coclass interface of SpellsClass. It carries the GUID of ISpells and the events of
+    /// _ISpellsEvents.
+    /// </summary>
+    [ComImport, Guid("BCB57D92-7FCD-477C-B078-C45D205435AC"), CoClass(typeof(SpellsClass))]
+    public interface Spells : ISpells, _ISpellsEvents_Event
+    {
     }
 
     /// <summary>
@@ -388,6 +464,9 @@ namespace Decal.Interop.SpellFilter
         public virtual extern Spell get_SpellByName([MarshalAs(UnmanagedType.BStr), In] string SpellName);
         [DispId(3), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern bool get_SpellKnown([In] int SpellID);
+        public virtual extern event _ISpellsEvents_LoginEventHandler Login;
+        public virtual extern event _ISpellsEvents_Spellbook_AddEventHandler Spellbook_Add;
+        public virtual extern event _ISpellsEvents_Spellbook_DeleteEventHandler Spellbook_Delete;
     }
 
     /// <summary>
@@ -403,6 +482,18 @@ namespace Decal.Interop.SpellFilter
         void Spellbook_Add(int SpellAdded);
         [DispId(3), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void Spellbook_Delete(int SpellDeleted);
+    }
+
+    /// <summary>
+    /// The .NET events of the source interface _ISpellsEvents, one per method. Subscribing runs
+    /// through _ISpellsEvents_EventProvider, which advises a helper on the connection point.
+    /// </summary>
+    [ComVisible(false), ComEventInterface(typeof(_ISpellsEvents), typeof(_ISpellsEvents_EventProvider))]
+    public interface _ISpellsEvents_Event
+    {
+        event _ISpellsEvents_LoginEventHandler Login;
+        event _ISpellsEvents_Spellbook_AddEventHandler Spellbook_Add;
+        event _ISpellsEvents_Spellbook_DeleteEventHandler Spellbook_Delete;
     }
 
     /// <summary>

@@ -292,6 +292,13 @@ namespace Decal.Interop.Input
 		}
 
 		/// <summary>
+		/// Joins the events of IInputBufferEvents_Event to the add and remove methods above.
+		/// </summary>
+		event Decal.Interop.Input.IInputBufferEvents_BeginEventHandler Decal.Interop.Input.IInputBufferEvents_Event.Begin { add { add_Begin(value); } remove { remove_Begin(value); } }
+		event Decal.Interop.Input.IInputBufferEvents_EndEventHandler Decal.Interop.Input.IInputBufferEvents_Event.End { add { add_End(value); } remove { remove_End(value); } }
+		event Decal.Interop.Input.IInputBufferEvents_EventEventHandler Decal.Interop.Input.IInputBufferEvents_Event.Event { add { add_Event(value); } remove { remove_Event(value); } }
+
+		/// <summary>
 		/// Casting a COM object to IConnectionPointContainer performs a QueryInterface and throws
 		/// InvalidCastException if it is unsupported; no connection is made until the first add.
 		/// </summary>
@@ -300,9 +307,38 @@ namespace Decal.Interop.Input
 			m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer) container;
 		}
 
+		/// <summary>
+		/// Unadvises every sink still advised and releases the connection point. Failures are
+		/// swallowed, as a finalizer must not throw.
+		/// </summary>
+		~IInputBufferEvents_EventProvider()
+		{
+			System.Threading.Monitor.Enter(this);
+			try
+			{
+				if (m_ConnectionPoint != null)
+				{
+					int count = m_aEventSinkHelpers.Count;
+					for (int index = 0; index < count; index++)
+					{
+						Decal.Interop.Input.IInputBufferEvents_SinkHelper sinkHelper = (Decal.Interop.Input.IInputBufferEvents_SinkHelper) m_aEventSinkHelpers[index];
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+					}
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+				}
+			}
+			catch (System.Exception)
+			{
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit(this);
+			}
+		}
+
 		public void Dispose()
 		{
-			Finalize();
+			typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			System.GC.SuppressFinalize(this);
 		}
 	}
@@ -448,6 +484,11 @@ namespace Decal.Interop.Input
 		}
 
 		/// <summary>
+		/// Joins the events of IHotkeyEvents_Event to the add and remove methods above.
+		/// </summary>
+		event Decal.Interop.Input.IHotkeyEvents_HotkeyEventHandler Decal.Interop.Input.IHotkeyEvents_Event.Hotkey { add { add_Hotkey(value); } remove { remove_Hotkey(value); } }
+
+		/// <summary>
 		/// Only stores the container; the connection point is looked up on the first add_Hotkey.
 		/// </summary>
 		public IHotkeyEvents_EventProvider(System.Object container)
@@ -455,9 +496,38 @@ namespace Decal.Interop.Input
 			m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer) container;
 		}
 
+		/// <summary>
+		/// Unadvises every sink still advised and releases the connection point. Failures are
+		/// swallowed, as a finalizer must not throw.
+		/// </summary>
+		~IHotkeyEvents_EventProvider()
+		{
+			System.Threading.Monitor.Enter(this);
+			try
+			{
+				if (m_ConnectionPoint != null)
+				{
+					int count = m_aEventSinkHelpers.Count;
+					for (int index = 0; index < count; index++)
+					{
+						Decal.Interop.Input.IHotkeyEvents_SinkHelper sinkHelper = (Decal.Interop.Input.IHotkeyEvents_SinkHelper) m_aEventSinkHelpers[index];
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+					}
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+				}
+			}
+			catch (System.Exception)
+			{
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit(this);
+			}
+		}
+
 		public void Dispose()
 		{
-			Finalize();
+			typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			System.GC.SuppressFinalize(this);
 		}
 	}
@@ -648,6 +718,127 @@ namespace Decal.Interop.Input
 		void Event([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] Decal.Interop.Input.InputBuffer Buffer, int EventID, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] object Param);
 	}
 
+	/// <summary>
+	/// Coclass interfaces of the action classes: each carries the GUID of IInputAction and names
+	/// its class, so new DelayAction() and the others create that class's native object.
+	/// </summary>
+	[System.Runtime.InteropServices.ComImport()]
+	[System.Runtime.InteropServices.Guid("C73A3F3D-8286-4250-BF97-155EE341E42F")]
+	[System.Runtime.InteropServices.CoClass(typeof(Decal.Interop.Input.DelayActionClass))]
+	public interface DelayAction : Decal.Interop.Input.IInputAction
+	{
+	}
+
+	[System.Runtime.InteropServices.ComImport()]
+	[System.Runtime.InteropServices.Guid("C73A3F3D-8286-4250-BF97-155EE341E42F")]
+	[System.Runtime.InteropServices.CoClass(typeof(Decal.Interop.Input.EventActionClass))]
+	public interface EventAction : Decal.Interop.Input.IInputAction
+	{
+	}
+
+	[System.Runtime.InteropServices.ComImport()]
+	[System.Runtime.InteropServices.Guid("C73A3F3D-8286-4250-BF97-155EE341E42F")]
+	[System.Runtime.InteropServices.CoClass(typeof(Decal.Interop.Input.MouseMoveActionClass))]
+	public interface MouseMoveAction : Decal.Interop.Input.IInputAction
+	{
+	}
+
+	[System.Runtime.InteropServices.ComImport()]
+	[System.Runtime.InteropServices.Guid("C73A3F3D-8286-4250-BF97-155EE341E42F")]
+	[System.Runtime.InteropServices.CoClass(typeof(Decal.Interop.Input.PolledDelayActionClass))]
+	public interface PolledDelayAction : Decal.Interop.Input.IInputAction
+	{
+	}
+
+	[System.Runtime.InteropServices.ComImport()]
+	[System.Runtime.InteropServices.Guid("C73A3F3D-8286-4250-BF97-155EE341E42F")]
+	[System.Runtime.InteropServices.CoClass(typeof(Decal.Interop.Input.RestoreActionClass))]
+	public interface RestoreAction : Decal.Interop.Input.IInputAction
+	{
+	}
+
+	[System.Runtime.InteropServices.ComImport()]
+	[System.Runtime.InteropServices.Guid("C73A3F3D-8286-4250-BF97-155EE341E42F")]
+	[System.Runtime.InteropServices.CoClass(typeof(Decal.Interop.Input.TypeActionClass))]
+	public interface TypeAction : Decal.Interop.Input.IInputAction
+	{
+	}
+
+	/// <summary>
+	/// Coclass interface of InputBufferClass, with the GUID of IInputBuffer and its events.
+	/// </summary>
+	[System.Runtime.InteropServices.ComImport()]
+	[System.Runtime.InteropServices.Guid("B772FDC3-36AD-4957-9143-5A10FBDA6D1D")]
+	[System.Runtime.InteropServices.CoClass(typeof(Decal.Interop.Input.InputBufferClass))]
+	public interface InputBuffer : Decal.Interop.Input.IInputBuffer, Decal.Interop.Input.IInputBufferEvents_Event
+	{
+	}
+
+	/// <summary>
+	/// Coclass interface of TimerClass, with the GUID of IDecalTimer and its events.
+	/// </summary>
+	[System.Runtime.InteropServices.ComImport()]
+	[System.Runtime.InteropServices.Guid("6CE124D7-534E-4BB6-AAF2-2BE22F69326D")]
+	[System.Runtime.InteropServices.CoClass(typeof(Decal.Interop.Input.TimerClass))]
+	public interface Timer : Decal.Interop.Input.IDecalTimer, Decal.Interop.Input.ITimerEvents_Event
+	{
+	}
+
+	/// <summary>
+	/// Host objects that these files only pass along (the hotkey and hook that raise their events,
+	/// the hooked window message, the input service of an action site); no member of theirs is
+	/// called here, so none is declared.
+	/// </summary>
+	public interface Hotkey : Decal.Interop.Input.IHotkeyEvents_Event
+	{
+	}
+
+	public interface WinMsgHook : Decal.Interop.Input.IWinMsgHookEvents_Event
+	{
+	}
+
+	public interface WndMsg
+	{
+	}
+
+	public interface InputService
+	{
+	}
+
+	/// <summary>
+	/// .NET events of the source interface IInputBufferEvents, added and removed through
+	/// IInputBufferEvents_EventProvider.
+	/// </summary>
+	[System.Runtime.InteropServices.ComVisible(false)]
+	[System.Runtime.InteropServices.ComEventInterface(typeof(Decal.Interop.Input.IInputBufferEvents), typeof(Decal.Interop.Input.IInputBufferEvents_EventProvider))]
+	public interface IInputBufferEvents_Event
+	{
+		event Decal.Interop.Input.IInputBufferEvents_BeginEventHandler Begin;
+		event Decal.Interop.Input.IInputBufferEvents_EndEventHandler End;
+		event Decal.Interop.Input.IInputBufferEvents_EventEventHandler Event;
+	}
+
+	[System.Runtime.InteropServices.ComVisible(false)]
+	[System.Runtime.InteropServices.ComEventInterface(typeof(Decal.Interop.Input.IHotkeyEvents), typeof(Decal.Interop.Input.IHotkeyEvents_EventProvider))]
+	public interface IHotkeyEvents_Event
+	{
+		event Decal.Interop.Input.IHotkeyEvents_HotkeyEventHandler Hotkey;
+	}
+
+	[System.Runtime.InteropServices.ComVisible(false)]
+	[System.Runtime.InteropServices.ComEventInterface(typeof(Decal.Interop.Input.ITimerEvents), typeof(Decal.Interop.Input.ITimerEvents_EventProvider))]
+	public interface ITimerEvents_Event
+	{
+		event Decal.Interop.Input.ITimerEvents_TimeoutEventHandler Timeout;
+	}
+
+	[System.Runtime.InteropServices.ComVisible(false)]
+	[System.Runtime.InteropServices.ComEventInterface(typeof(Decal.Interop.Input.IWinMsgHookEvents), typeof(Decal.Interop.Input.IWinMsgHookEvents_EventProvider))]
+	public interface IWinMsgHookEvents_Event
+	{
+		event Decal.Interop.Input.IWinMsgHookEvents_MessageEventHandler Message;
+	}
+
     /// <summary>
     /// Timer sink with a single Timeout event; each instance serves one handler and keeps its own
     /// cookie.
@@ -749,6 +940,11 @@ namespace Decal.Interop.Input
 		}
 
 		/// <summary>
+		/// Joins the events of ITimerEvents_Event to the add and remove methods above.
+		/// </summary>
+		event Decal.Interop.Input.ITimerEvents_TimeoutEventHandler Decal.Interop.Input.ITimerEvents_Event.Timeout { add { add_Timeout(value); } remove { remove_Timeout(value); } }
+
+		/// <summary>
 		/// Stores the container only; a failing cast throws here, before any Advise.
 		/// </summary>
 		public ITimerEvents_EventProvider(System.Object container)
@@ -756,9 +952,38 @@ namespace Decal.Interop.Input
 			m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer) container;
 		}
 
+		/// <summary>
+		/// Unadvises every sink still advised and releases the connection point. Failures are
+		/// swallowed, as a finalizer must not throw.
+		/// </summary>
+		~ITimerEvents_EventProvider()
+		{
+			System.Threading.Monitor.Enter(this);
+			try
+			{
+				if (m_ConnectionPoint != null)
+				{
+					int count = m_aEventSinkHelpers.Count;
+					for (int index = 0; index < count; index++)
+					{
+						Decal.Interop.Input.ITimerEvents_SinkHelper sinkHelper = (Decal.Interop.Input.ITimerEvents_SinkHelper) m_aEventSinkHelpers[index];
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+					}
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+				}
+			}
+			catch (System.Exception)
+			{
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit(this);
+			}
+		}
+
 		public void Dispose()
 		{
-			Finalize();
+			typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			System.GC.SuppressFinalize(this);
 		}
 	}
@@ -865,6 +1090,11 @@ namespace Decal.Interop.Input
 		}
 
 		/// <summary>
+		/// Joins the events of IWinMsgHookEvents_Event to the add and remove methods above.
+		/// </summary>
+		event Decal.Interop.Input.IWinMsgHookEvents_MessageEventHandler Decal.Interop.Input.IWinMsgHookEvents_Event.Message { add { add_Message(value); } remove { remove_Message(value); } }
+
+		/// <summary>
 		/// Holds the container for later lookups; nothing is advised until add_Message is first
 		/// called.
 		/// </summary>
@@ -873,9 +1103,38 @@ namespace Decal.Interop.Input
 			m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer) container;
 		}
 
+		/// <summary>
+		/// Unadvises every sink still advised and releases the connection point. Failures are
+		/// swallowed, as a finalizer must not throw.
+		/// </summary>
+		~IWinMsgHookEvents_EventProvider()
+		{
+			System.Threading.Monitor.Enter(this);
+			try
+			{
+				if (m_ConnectionPoint != null)
+				{
+					int count = m_aEventSinkHelpers.Count;
+					for (int index = 0; index < count; index++)
+					{
+						Decal.Interop.Input.IWinMsgHookEvents_SinkHelper sinkHelper = (Decal.Interop.Input.IWinMsgHookEvents_SinkHelper) m_aEventSinkHelpers[index];
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+					}
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+				}
+			}
+			catch (System.Exception)
+			{
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit(this);
+			}
+		}
+
 		public void Dispose()
 		{
-			Finalize();
+			typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			System.GC.SuppressFinalize(this);
 		}
 	}

@@ -27,5 +27,8 @@ namespace Decal.Interop.Input
         public virtual extern void Run();
         [MethodImpl(MethodImplOptions.InternalCall), DispId(7)]
         public virtual extern void Stop();
+        public virtual extern event IInputBufferEvents_BeginEventHandler Begin;
+        public virtual extern event IInputBufferEvents_EndEventHandler End;
+        public virtual extern event IInputBufferEvents_EventEventHandler Event;
     }
 }

@@ -17,5 +17,6 @@ namespace Decal.Interop.Input
         public virtual extern void Start(int Interval);
         [MethodImpl(MethodImplOptions.InternalCall), DispId(2)]
         public virtual extern void Stop();
+        public virtual extern event ITimerEvents_TimeoutEventHandler Timeout;
     }
 }

@@ -473,6 +473,31 @@ namespace Decal.Interop.Net
     }
     #endregion
 
+    #region IWebRequestEvents_Event
+    /// <summary>
+    /// The .NET events of the source interface IWebRequestEvents, one per method. Subscribing runs
+    /// through IWebRequestEvents_EventProvider, which advises a sink on the connection point.
+    /// </summary>
+    [ComVisible(false)]
+    [ComEventInterface(typeof(IWebRequestEvents), typeof(IWebRequestEvents_EventProvider))]
+    public interface IWebRequestEvents_Event
+    {
+        event IWebRequestEvents_BeginEventHandler Begin;
+        event IWebRequestEvents_EndEventHandler End;
+    }
+    #endregion
+
+    #region MessageRoot
+    /// <summary>
+    /// Coclass interface of MessageRootClass. It carries the GUID of IMessageIterator.
+    /// </summary>
+    [Guid("853BFE61-6C14-4244-8B96-96F0C9647DE6"), CoClass(typeof(MessageRootClass))]
+    [ComImport]
+    public interface MessageRoot : IMessageIterator
+    {
+    }
+    #endregion
+
     #region MessageRootClass
     /// <summary>
     /// ClassInterface 0 is None, so the coclass exposes only the interfaces it lists. The extern
@@ -529,6 +554,17 @@ namespace Decal.Interop.Net
     }
     #endregion
 
+    #region NetService
+    /// <summary>
+    /// Coclass interface of NetServiceClass. It carries the GUID of INetService.
+    /// </summary>
+    [Guid("AA405035-E001-4CC3-B43A-156206843D64"), CoClass(typeof(NetServiceClass))]
+    [ComImport]
+    public interface NetService : INetService
+    {
+    }
+    #endregion
+
     #region NetServiceClass
     [TypeLibType((short)2), Guid("C8C406F8-BA2E-4964-8B04-FF38394A8E0E")]
     [ClassInterface((short)0)]
@@ -544,6 +580,18 @@ namespace Decal.Interop.Net
                 [MarshalAs(UnmanagedType.BStr)]
                 string strProgID);
         #endregion
+    }
+    #endregion
+
+    #region WebRequest
+    /// <summary>
+    /// Coclass interface of WebRequestClass. It carries the GUID of IWebRequest and the events of
+    /// IWebRequestEvents.
+    /// </summary>
+    [Guid("03F3E2D0-7026-4C11-988A-4B3C58C71917"), CoClass(typeof(WebRequestClass))]
+    [ComImport]
+    public interface WebRequest : IWebRequest, IWebRequestEvents_Event
+    {
     }
     #endregion
 
@@ -572,6 +620,10 @@ namespace Decal.Interop.Net
                 [MarshalAs(UnmanagedType.BStr)]
                 string strURL, [MarshalAs(UnmanagedType.BStr)]
                 string strPostData);
+
+        public virtual extern event IWebRequestEvents_BeginEventHandler Begin;
+
+        public virtual extern event IWebRequestEvents_EndEventHandler End;
         #endregion
     }
     #endregion

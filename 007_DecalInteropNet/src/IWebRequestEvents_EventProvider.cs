@@ -1,3 +1,4 @@
+using System.Reflection;
 using System.Threading;
 
 namespace Decal.Interop.Net
@@ -169,9 +170,53 @@ namespace Decal.Interop.Net
             m_ConnectionPointContainer = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(obj));
         }
 
+        /// <summary>
+        /// The events of IWebRequestEvents_Event, each handed to its add_/remove_ method above.
+        /// </summary>
+        event IWebRequestEvents_BeginEventHandler IWebRequestEvents_Event.Begin
+        {
+            add { add_Begin(value); }
+            remove { remove_Begin(value); }
+        }
+
+        event IWebRequestEvents_EndEventHandler IWebRequestEvents_Event.End
+        {
+            add { add_End(value); }
+            remove { remove_End(value); }
+        }
+
+        /// <summary>
+        /// Unadvises every sink still advised and releases the connection point. Failures are
+        /// swallowed, as a finalizer must not throw.
+        /// </summary>
+        ~IWebRequestEvents_EventProvider()
+        {
+            System.Threading.Monitor.Enter(this);
+            try
+            {
+                if ((m_ConnectionPoint != null))
+                {
+                    int tmpCount = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < tmpCount; i++)
+                    {
+                        IWebRequestEvents_SinkHelper tmpSinkHelper = ((IWebRequestEvents_SinkHelper)(m_aEventSinkHelpers[i]));
+                        m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                }
+            }
+            catch (System.Exception)
+            {
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+
         public void Dispose()
         {
-            Finalize();
+            typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
             System.GC.SuppressFinalize(this);
         }
     }
