@@ -132,6 +132,8 @@ namespace Decal.Interop.Filters
 
         }  // remove_EchoMessage.
 
+        event IEchoSink_EchoMessageEventHandler IEchoSink_Event.EchoMessage { add { add_EchoMessage(value); } remove { remove_EchoMessage(value); } }
+
 
         public IEchoSink_EventProvider(Object pUnk)
         {
@@ -139,8 +141,38 @@ namespace Decal.Interop.Filters
         }
 
 
+        /// <summary>
+        /// Unadvises every sink still advised and releases the connection point. Failures are
+        /// swallowed, as a finalizer must not throw.
+        /// </summary>
+        ~IEchoSink_EventProvider()
+        {
+            System.Threading.Monitor.Enter(this);
+            try
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    int nCount = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < nCount; i++)
+                    {
+                        IEchoSink_SinkHelper pSink = (IEchoSink_SinkHelper)m_aEventSinkHelpers[i];
+                        m_ConnectionPoint.Unadvise(pSink.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                }
+            }
+            catch (Exception)
+            {
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+
         public void Dispose()
         {
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             System.GC.SuppressFinalize(this);
         }
     }

@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.ComTypes;
 namespace Decal.Interop.Filters
@@ -957,6 +958,26 @@ namespace Decal.Interop.Filters
         }  // remove_ApproachVendor.
 
 
+        //
+        // IWorldEvents_Event: each event runs the add_ and remove_ methods above.
+        //
+
+        event IWorldEvents_CreateObjectEventHandler IWorldEvents_Event.CreateObject { add { add_CreateObject(value); } remove { remove_CreateObject(value); } }
+        event IWorldEvents_ReleaseObjectEventHandler IWorldEvents_Event.ReleaseObject { add { add_ReleaseObject(value); } remove { remove_ReleaseObject(value); } }
+        event IWorldEvents_ChangeObjectEventHandler IWorldEvents_Event.ChangeObject { add { add_ChangeObject(value); } remove { remove_ChangeObject(value); } }
+        event IWorldEvents_MoveObjectEventHandler IWorldEvents_Event.MoveObject { add { add_MoveObject(value); } remove { remove_MoveObject(value); } }
+        event IWorldEvents_ReleaseDoneEventHandler IWorldEvents_Event.ReleaseDone { add { add_ReleaseDone(value); } remove { remove_ReleaseDone(value); } }
+        event IWorldEvents_EnterTradeEventHandler IWorldEvents_Event.EnterTrade { add { add_EnterTrade(value); } remove { remove_EnterTrade(value); } }
+        event IWorldEvents_EndTradeEventHandler IWorldEvents_Event.EndTrade { add { add_EndTrade(value); } remove { remove_EndTrade(value); } }
+        event IWorldEvents_AddTradeItemEventHandler IWorldEvents_Event.AddTradeItem { add { add_AddTradeItem(value); } remove { remove_AddTradeItem(value); } }
+        event IWorldEvents_AcceptTradeEventHandler IWorldEvents_Event.AcceptTrade { add { add_AcceptTrade(value); } remove { remove_AcceptTrade(value); } }
+        event IWorldEvents_DeclineTradeEventHandler IWorldEvents_Event.DeclineTrade { add { add_DeclineTrade(value); } remove { remove_DeclineTrade(value); } }
+        event IWorldEvents_ResetTradeEventHandler IWorldEvents_Event.ResetTrade { add { add_ResetTrade(value); } remove { remove_ResetTrade(value); } }
+        event IWorldEvents_FailToAddTradeItemEventHandler IWorldEvents_Event.FailToAddTradeItem { add { add_FailToAddTradeItem(value); } remove { remove_FailToAddTradeItem(value); } }
+        event IWorldEvents_FailToCompleteTradeEventHandler IWorldEvents_Event.FailToCompleteTrade { add { add_FailToCompleteTrade(value); } remove { remove_FailToCompleteTrade(value); } }
+        event IWorldEvents_ApproachVendorEventHandler IWorldEvents_Event.ApproachVendor { add { add_ApproachVendor(value); } remove { remove_ApproachVendor(value); } }
+
+
         /// <summary>
         /// pUnk must implement IConnectionPointContainer, or the cast throws here. A null pUnk
         /// passes the cast but fails at the first add_ call.
@@ -968,10 +989,40 @@ namespace Decal.Interop.Filters
 
 
         /// <summary>
-        /// Only suppresses finalization. Sinks are disconnected solely through the remove_ methods.
+        /// Unadvises every sink still advised and releases the connection point. Failures are
+        /// swallowed, as a finalizer must not throw.
+        /// </summary>
+        ~IWorldEvents_EventProvider()
+        {
+            System.Threading.Monitor.Enter(this);
+            try
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    int nCount = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < nCount; i++)
+                    {
+                        IWorldEvents_SinkHelper pSink = (IWorldEvents_SinkHelper)m_aEventSinkHelpers[i];
+                        m_ConnectionPoint.Unadvise(pSink.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                }
+            }
+            catch (Exception)
+            {
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+
+        /// <summary>
+        /// Runs the finalizer's cleanup now, then keeps it from running again.
         /// </summary>
         public void Dispose()
         {
+            typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
     }

@@ -3,6 +3,30 @@
 namespace Decal.Interop.Filters
 {
     /// <summary>
+    /// Decal.Interop.Filters.AllegianceInfo
+    /// <para>
+    /// The allegiance entry that get_Vassal returns.
+    /// These files call none of its members.
+    /// </para>
+    /// </summary>
+    public interface AllegianceInfo
+    {
+    }
+
+    /// <summary>
+    /// Decal.Interop.Filters.CharacterStats
+    /// <para>
+    /// The coclass interface of CharacterStatsClass.
+    /// </para>
+    /// </summary>
+    [global::System.Runtime.InteropServices.ComImport]
+    [global::System.Runtime.InteropServices.GuidAttribute("0CE57594-4E30-4446-956D-CE460C7355AF")]
+    [global::System.Runtime.InteropServices.CoClassAttribute(typeof(global::Decal.Interop.Filters.CharacterStatsClass))]
+    public interface CharacterStats : global::Decal.Interop.Filters.ICharacterStats, global::Decal.Interop.Filters.ICharacterStatsEvents_Event
+    {
+    }
+
+    /// <summary>
     /// Decal.Interop.Filters.CharacterStatsClass
     /// <para>
     /// [UUID: 4540C969-08D1-46BF-97AD-6B19D3C10BEE]
@@ -195,6 +219,26 @@ namespace Decal.Interop.Filters
         [global::System.Runtime.InteropServices.DispIdAttribute(59)]
         public virtual extern   int[] SpellBarArray(
                         [global::System.Runtime.InteropServices.InAttribute] int barNumber);
+        public virtual extern event global::Decal.Interop.Filters.ICharacterStatsEvents_LoginEventHandler Login;
+        public virtual extern event global::Decal.Interop.Filters.ICharacterStatsEvents_Spellbook_AddEventHandler Spellbook_Add;
+        public virtual extern event global::Decal.Interop.Filters.ICharacterStatsEvents_Spellbook_DeleteEventHandler Spellbook_Delete;
+        public virtual extern event global::Decal.Interop.Filters.ICharacterStatsEvents_LoginCompleteEventHandler LoginComplete;
+        public virtual extern event global::Decal.Interop.Filters.ICharacterStatsEvents_ActionCompleteEventHandler ActionComplete;
+        public virtual extern event global::Decal.Interop.Filters.ICharacterStatsEvents_StatusMessageEventHandler StatusMessage;
+        public virtual extern event global::Decal.Interop.Filters.ICharacterStatsEvents_DeathEventHandler Death;
+        public virtual extern event global::Decal.Interop.Filters.ICharacterStatsEvents_ChangePortalModeEventHandler ChangePortalMode;
+        public virtual extern event global::Decal.Interop.Filters.ICharacterStatsEvents_ChangeEnchantmentsEventHandler ChangeEnchantments;
+        public virtual extern event global::Decal.Interop.Filters.ICharacterStatsEvents_ChangePlayerEventHandler ChangePlayer;
+        public virtual extern event global::Decal.Interop.Filters.ICharacterStatsEvents_ChangeVitalEventHandler ChangeVital;
+        public virtual extern event global::Decal.Interop.Filters.ICharacterStatsEvents_ChangeXPSEventHandler ChangeXPS;
+        public virtual extern event global::Decal.Interop.Filters.ICharacterStatsEvents_ChangeFellowshipEventHandler ChangeFellowship;
+        public virtual extern event global::Decal.Interop.Filters.ICharacterStatsEvents_LogoffEventHandler Logoff;
+        public virtual extern event global::Decal.Interop.Filters.ICharacterStatsEvents_CastSpellEventHandler CastSpell;
+        public virtual extern event global::Decal.Interop.Filters.ICharacterStatsEvents_ChangeShortcutEventHandler ChangeShortcut;
+        public virtual extern event global::Decal.Interop.Filters.ICharacterStatsEvents_ChangeSpellbarEventHandler ChangeSpellbar;
+        public virtual extern event global::Decal.Interop.Filters.ICharacterStatsEvents_ChangeSettingsEventHandler ChangeSettings;
+        public virtual extern event global::Decal.Interop.Filters.ICharacterStatsEvents_ChangeSettingFlagsEventHandler ChangeSettingFlags;
+        public virtual extern event global::Decal.Interop.Filters.ICharacterStatsEvents_ChangeOptionEventHandler ChangeOption;
     }
 
     /// <summary>
@@ -241,6 +285,57 @@ namespace Decal.Interop.Filters
         keyMissileDBonus = 149,
         keyMagicDBonus = 150,
         keyElemDmgVsMonsters = 152,
+    }
+
+    /// <summary>
+    /// The attribute key of get_EffectiveAttribute.
+    /// It crosses as its underlying int; these files name none of its values.
+    /// </summary>
+    public enum eAttributeID : int
+    {
+    }
+
+    /// <summary>
+    /// The key of AugmentationExists.
+    /// It crosses as its underlying int; these files name none of its values.
+    /// </summary>
+    public enum eAugmentations : int
+    {
+    }
+
+    /// <summary>
+    /// Decal.Interop.Filters.Enchantment
+    /// <para>
+    /// The enchantment that get_Enchantment returns and ChangeEnchantments carries.
+    /// These files call none of its members.
+    /// </para>
+    /// </summary>
+    public interface Enchantment
+    {
+    }
+
+    /// <summary>
+    /// The object class that IVendor.ByObjectClass filters by.
+    /// It crosses as its underlying int; these files name none of its values.
+    /// </summary>
+    public enum eObjectClass : int
+    {
+    }
+
+    /// <summary>
+    /// The skill key of get_Skill and get_EffectiveSkill.
+    /// It crosses as its underlying int; these files name none of its values.
+    /// </summary>
+    public enum eSkillID : int
+    {
+    }
+
+    /// <summary>
+    /// The vital key of get_Vital and get_EffectiveVital.
+    /// It crosses as its underlying int; these files name none of its values.
+    /// </summary>
+    public enum eVitalID : int
+    {
     }
 
     /// <summary>
@@ -765,6 +860,38 @@ namespace Decal.Interop.Filters
     }
 
     /// <summary>
+    /// Decal.Interop.Filters.ICharacterStatsEvents_Event
+    /// <para>
+    /// The .NET events of the source interface ICharacterStatsEvents.
+    /// </para>
+    /// </summary>
+    [global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    [global::System.Runtime.InteropServices.ComEventInterfaceAttribute(typeof(global::Decal.Interop.Filters.ICharacterStatsEvents), typeof(global::Decal.Interop.Filters.ICharacterStatsEvents_EventProvider))]
+    public interface ICharacterStatsEvents_Event
+    {
+        event global::Decal.Interop.Filters.ICharacterStatsEvents_LoginEventHandler Login;
+        event global::Decal.Interop.Filters.ICharacterStatsEvents_Spellbook_AddEventHandler Spellbook_Add;
+        event global::Decal.Interop.Filters.ICharacterStatsEvents_Spellbook_DeleteEventHandler Spellbook_Delete;
+        event global::Decal.Interop.Filters.ICharacterStatsEvents_LoginCompleteEventHandler LoginComplete;
+        event global::Decal.Interop.Filters.ICharacterStatsEvents_ActionCompleteEventHandler ActionComplete;
+        event global::Decal.Interop.Filters.ICharacterStatsEvents_StatusMessageEventHandler StatusMessage;
+        event global::Decal.Interop.Filters.ICharacterStatsEvents_DeathEventHandler Death;
+        event global::Decal.Interop.Filters.ICharacterStatsEvents_ChangePortalModeEventHandler ChangePortalMode;
+        event global::Decal.Interop.Filters.ICharacterStatsEvents_ChangeEnchantmentsEventHandler ChangeEnchantments;
+        event global::Decal.Interop.Filters.ICharacterStatsEvents_ChangePlayerEventHandler ChangePlayer;
+        event global::Decal.Interop.Filters.ICharacterStatsEvents_ChangeVitalEventHandler ChangeVital;
+        event global::Decal.Interop.Filters.ICharacterStatsEvents_ChangeXPSEventHandler ChangeXPS;
+        event global::Decal.Interop.Filters.ICharacterStatsEvents_ChangeFellowshipEventHandler ChangeFellowship;
+        event global::Decal.Interop.Filters.ICharacterStatsEvents_LogoffEventHandler Logoff;
+        event global::Decal.Interop.Filters.ICharacterStatsEvents_CastSpellEventHandler CastSpell;
+        event global::Decal.Interop.Filters.ICharacterStatsEvents_ChangeShortcutEventHandler ChangeShortcut;
+        event global::Decal.Interop.Filters.ICharacterStatsEvents_ChangeSpellbarEventHandler ChangeSpellbar;
+        event global::Decal.Interop.Filters.ICharacterStatsEvents_ChangeSettingsEventHandler ChangeSettings;
+        event global::Decal.Interop.Filters.ICharacterStatsEvents_ChangeSettingFlagsEventHandler ChangeSettingFlags;
+        event global::Decal.Interop.Filters.ICharacterStatsEvents_ChangeOptionEventHandler ChangeOption;
+    }
+
+    /// <summary>
     /// Decal.Interop.Filters.IEchoSink
     /// <para>
     /// [UUID: 236B3F19-8F40-492B-A462-0EB4447A6296]
@@ -793,6 +920,19 @@ namespace Decal.Interop.Filters
         [global::System.Runtime.InteropServices.DispIdAttribute(1)]
         void EchoMessage(
                         [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] global::Decal.Interop.Net.IMessage pMsg);
+    }
+
+    /// <summary>
+    /// Decal.Interop.Filters.IEchoSink_Event
+    /// <para>
+    /// The .NET events of the source interface IEchoSink.
+    /// </para>
+    /// </summary>
+    [global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    [global::System.Runtime.InteropServices.ComEventInterfaceAttribute(typeof(global::Decal.Interop.Filters.IEchoSink), typeof(global::Decal.Interop.Filters.IEchoSink_EventProvider))]
+    public interface IEchoSink_Event
+    {
+        event global::Decal.Interop.Filters.IEchoSink_EchoMessageEventHandler EchoMessage;
     }
 
     /// <summary>
@@ -846,6 +986,20 @@ namespace Decal.Interop.Filters
     }
 
     /// <summary>
+    /// Decal.Interop.Filters.IEchoSink2_Event
+    /// <para>
+    /// The .NET events of the source interface IEchoSink2.
+    /// </para>
+    /// </summary>
+    [global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    [global::System.Runtime.InteropServices.ComEventInterfaceAttribute(typeof(global::Decal.Interop.Filters.IEchoSink2), typeof(global::Decal.Interop.Filters.IEchoSink2_EventProvider))]
+    public interface IEchoSink2_Event
+    {
+        event global::Decal.Interop.Filters.IEchoSink2_EchoServerEventHandler EchoServer;
+        event global::Decal.Interop.Filters.IEchoSink2_EchoClientEventHandler EchoClient;
+    }
+
+    /// <summary>
     /// Decal.Interop.Filters.IPrefilterEvents
     /// <para>
     /// [UUID: A67C748D-2427-4A13-A114-7ACC1D4C9433]
@@ -877,6 +1031,19 @@ namespace Decal.Interop.Filters
         void Event(
                         int ID, 
                         [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] global::Decal.Interop.Net.IMessage Message);
+    }
+
+    /// <summary>
+    /// Decal.Interop.Filters.IPrefilterEvents_Event
+    /// <para>
+    /// The .NET events of the source interface IPrefilterEvents.
+    /// </para>
+    /// </summary>
+    [global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    [global::System.Runtime.InteropServices.ComEventInterfaceAttribute(typeof(global::Decal.Interop.Filters.IPrefilterEvents), typeof(global::Decal.Interop.Filters.IPrefilterEvents_EventProvider))]
+    public interface IPrefilterEvents_Event
+    {
+        event global::Decal.Interop.Filters.IPrefilterEvents_EventEventHandler Event;
     }
 
     /// <summary>
@@ -975,6 +1142,341 @@ namespace Decal.Interop.Filters
         [global::System.Runtime.InteropServices.DispIdAttribute(17)]
         global::Decal.Interop.Filters.WorldObject GetByID(
                         int pObjectId);
+    }
+
+    /// <summary>
+    /// Decal.Interop.Filters.IWorldEvents
+    /// <para>
+    /// [UUID: 175F99F1-B937-47C5-846E-CACBB986AFD9]
+    /// </para>
+    /// </summary>
+    [global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public delegate void IWorldEvents_AcceptTradeEventHandler(int ID);
+
+    /// <summary>
+    /// Decal.Interop.Filters.IWorldEvents
+    /// <para>
+    /// [UUID: 175F99F1-B937-47C5-846E-CACBB986AFD9]
+    /// </para>
+    /// </summary>
+    [global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public delegate void IWorldEvents_AddTradeItemEventHandler(int ID1, int ID2);
+
+    /// <summary>
+    /// Decal.Interop.Filters.IWorldEvents
+    /// <para>
+    /// [UUID: 175F99F1-B937-47C5-846E-CACBB986AFD9]
+    /// </para>
+    /// </summary>
+    [global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public delegate void IWorldEvents_ApproachVendorEventHandler(int ID);
+
+    /// <summary>
+    /// Decal.Interop.Filters.IWorldEvents
+    /// <para>
+    /// [UUID: 175F99F1-B937-47C5-846E-CACBB986AFD9]
+    /// </para>
+    /// </summary>
+    [global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public delegate void IWorldEvents_ChangeObjectEventHandler([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] global::Decal.Interop.Filters.WorldObject pObject, global::Decal.Interop.Filters.WorldChangeType Change);
+
+    /// <summary>
+    /// Decal.Interop.Filters.IWorldEvents
+    /// <para>
+    /// [UUID: 175F99F1-B937-47C5-846E-CACBB986AFD9]
+    /// </para>
+    /// </summary>
+    [global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public delegate void IWorldEvents_CreateObjectEventHandler([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] global::Decal.Interop.Filters.WorldObject pObject);
+
+    /// <summary>
+    /// Decal.Interop.Filters.IWorldEvents
+    /// <para>
+    /// [UUID: 175F99F1-B937-47C5-846E-CACBB986AFD9]
+    /// </para>
+    /// </summary>
+    [global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public delegate void IWorldEvents_DeclineTradeEventHandler(int ID);
+
+    /// <summary>
+    /// Decal.Interop.Filters.IWorldEvents
+    /// <para>
+    /// [UUID: 175F99F1-B937-47C5-846E-CACBB986AFD9]
+    /// </para>
+    /// </summary>
+    [global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public delegate void IWorldEvents_EndTradeEventHandler(int ID);
+
+    /// <summary>
+    /// Decal.Interop.Filters.IWorldEvents
+    /// <para>
+    /// [UUID: 175F99F1-B937-47C5-846E-CACBB986AFD9]
+    /// </para>
+    /// </summary>
+    [global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public delegate void IWorldEvents_EnterTradeEventHandler(int ID1, int ID2);
+
+    /// <summary>
+    /// Decal.Interop.Filters.IWorldEvents
+    /// <para>
+    /// [UUID: 175F99F1-B937-47C5-846E-CACBB986AFD9]
+    /// </para>
+    /// </summary>
+    [global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public delegate void IWorldEvents_FailToAddTradeItemEventHandler(int ID1, int ID2);
+
+    /// <summary>
+    /// Decal.Interop.Filters.IWorldEvents
+    /// <para>
+    /// [UUID: 175F99F1-B937-47C5-846E-CACBB986AFD9]
+    /// </para>
+    /// </summary>
+    [global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public delegate void IWorldEvents_FailToCompleteTradeEventHandler();
+
+    /// <summary>
+    /// Decal.Interop.Filters.IWorldEvents
+    /// <para>
+    /// [UUID: 175F99F1-B937-47C5-846E-CACBB986AFD9]
+    /// </para>
+    /// </summary>
+    [global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public delegate void IWorldEvents_MoveObjectEventHandler([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] global::Decal.Interop.Filters.WorldObject pObject);
+
+    /// <summary>
+    /// Decal.Interop.Filters.IWorldEvents
+    /// <para>
+    /// [UUID: 175F99F1-B937-47C5-846E-CACBB986AFD9]
+    /// </para>
+    /// </summary>
+    [global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public delegate void IWorldEvents_ReleaseDoneEventHandler();
+
+    /// <summary>
+    /// Decal.Interop.Filters.IWorldEvents
+    /// <para>
+    /// [UUID: 175F99F1-B937-47C5-846E-CACBB986AFD9]
+    /// </para>
+    /// </summary>
+    [global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public delegate void IWorldEvents_ReleaseObjectEventHandler([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] global::Decal.Interop.Filters.WorldObject pObject);
+
+    /// <summary>
+    /// Decal.Interop.Filters.IWorldEvents
+    /// <para>
+    /// [UUID: 175F99F1-B937-47C5-846E-CACBB986AFD9]
+    /// </para>
+    /// </summary>
+    [global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public delegate void IWorldEvents_ResetTradeEventHandler(int ID);
+
+    /// <summary>
+    /// Decal.Interop.Filters.IWorldEvents
+    /// <para>
+    /// [UUID: 175F99F1-B937-47C5-846E-CACBB986AFD9]
+    /// </para>
+    /// </summary>
+    [global::System.Runtime.InteropServices.GuidAttribute("175F99F1-B937-47C5-846E-CACBB986AFD9")]
+    [global::System.Runtime.InteropServices.InterfaceTypeAttribute(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
+    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(4096)]
+    [global::System.Runtime.InteropServices.ComImport]
+    public interface IWorldEvents
+    {
+        //
+        // Methods:
+        //
+
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.InteropServices.DispIdAttribute(1)]
+        void CreateObject(
+                        [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] global::Decal.Interop.Filters.WorldObject pObject);
+
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.InteropServices.DispIdAttribute(2)]
+        void ReleaseObject(
+                        [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] global::Decal.Interop.Filters.WorldObject pObject);
+
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.InteropServices.DispIdAttribute(3)]
+        void ChangeObject(
+                        [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] global::Decal.Interop.Filters.WorldObject pObject, 
+                        global::Decal.Interop.Filters.WorldChangeType Change);
+
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.InteropServices.DispIdAttribute(4)]
+        void MoveObject(
+                        [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] global::Decal.Interop.Filters.WorldObject pObject);
+
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.InteropServices.DispIdAttribute(5)]
+        void ReleaseDone();
+
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.InteropServices.DispIdAttribute(6)]
+        void EnterTrade(
+                        int ID1, 
+                        int ID2);
+
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.InteropServices.DispIdAttribute(7)]
+        void EndTrade(
+                        int ID);
+
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.InteropServices.DispIdAttribute(8)]
+        void AddTradeItem(
+                        int ID1, 
+                        int ID2);
+
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.InteropServices.DispIdAttribute(9)]
+        void AcceptTrade(
+                        int ID);
+
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.InteropServices.DispIdAttribute(10)]
+        void DeclineTrade(
+                        int ID);
+
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.InteropServices.DispIdAttribute(11)]
+        void ResetTrade(
+                        int ID);
+
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.InteropServices.DispIdAttribute(12)]
+        void FailToAddTradeItem(
+                        int ID1, 
+                        int ID2);
+
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.InteropServices.DispIdAttribute(13)]
+        void FailToCompleteTrade();
+
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.InteropServices.DispIdAttribute(14)]
+        void ApproachVendor(
+                        int ID);
+    }
+
+    /// <summary>
+    /// Decal.Interop.Filters.IWorldEvents_Event
+    /// <para>
+    /// The .NET events of the source interface IWorldEvents.
+    /// </para>
+    /// </summary>
+    [global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    [global::System.Runtime.InteropServices.ComEventInterfaceAttribute(typeof(global::Decal.Interop.Filters.IWorldEvents), typeof(global::Decal.Interop.Filters.IWorldEvents_EventProvider))]
+    public interface IWorldEvents_Event
+    {
+        event global::Decal.Interop.Filters.IWorldEvents_CreateObjectEventHandler CreateObject;
+        event global::Decal.Interop.Filters.IWorldEvents_ReleaseObjectEventHandler ReleaseObject;
+        event global::Decal.Interop.Filters.IWorldEvents_ChangeObjectEventHandler ChangeObject;
+        event global::Decal.Interop.Filters.IWorldEvents_MoveObjectEventHandler MoveObject;
+        event global::Decal.Interop.Filters.IWorldEvents_ReleaseDoneEventHandler ReleaseDone;
+        event global::Decal.Interop.Filters.IWorldEvents_EnterTradeEventHandler EnterTrade;
+        event global::Decal.Interop.Filters.IWorldEvents_EndTradeEventHandler EndTrade;
+        event global::Decal.Interop.Filters.IWorldEvents_AddTradeItemEventHandler AddTradeItem;
+        event global::Decal.Interop.Filters.IWorldEvents_AcceptTradeEventHandler AcceptTrade;
+        event global::Decal.Interop.Filters.IWorldEvents_DeclineTradeEventHandler DeclineTrade;
+        event global::Decal.Interop.Filters.IWorldEvents_ResetTradeEventHandler ResetTrade;
+        event global::Decal.Interop.Filters.IWorldEvents_FailToAddTradeItemEventHandler FailToAddTradeItem;
+        event global::Decal.Interop.Filters.IWorldEvents_FailToCompleteTradeEventHandler FailToCompleteTrade;
+        event global::Decal.Interop.Filters.IWorldEvents_ApproachVendorEventHandler ApproachVendor;
+    }
+
+    /// <summary>
+    /// Whether ChangeEnchantments, ChangeShortcut and ChangeSpellbar add or remove.
+    /// It crosses as its underlying int; these files name none of its values.
+    /// </summary>
+    public enum PlayerAddRemoveType : int
+    {
+    }
+
+    /// <summary>
+    /// The kind of cast that CastSpell reports.
+    /// It crosses as its underlying int; these files name none of its values.
+    /// </summary>
+    public enum PlayerCastType : int
+    {
+    }
+
+    /// <summary>
+    /// The fellowship change that ChangeFellowship reports.
+    /// It crosses as its underlying int; these files name none of its values.
+    /// </summary>
+    public enum PlayerFellowshipType : int
+    {
+    }
+
+    /// <summary>
+    /// The kind of logoff that Logoff reports.
+    /// It crosses as its underlying int; these files name none of its values.
+    /// </summary>
+    public enum PlayerLogoffType : int
+    {
+    }
+
+    /// <summary>
+    /// The player change that ChangePlayer reports.
+    /// It crosses as its underlying int; these files name none of its values.
+    /// </summary>
+    public enum PlayerModifyType : int
+    {
+    }
+
+    /// <summary>
+    /// The portal change that ChangePortalMode reports.
+    /// It crosses as its underlying int; these files name none of its values.
+    /// </summary>
+    public enum PlayerPortalType : int
+    {
+    }
+
+    /// <summary>
+    /// The vital that ChangeVital reports on.
+    /// It crosses as its underlying int; these files name none of its values.
+    /// </summary>
+    public enum PlayerVitalType : int
+    {
+    }
+
+    /// <summary>
+    /// The experience change that ChangeXPS reports.
+    /// It crosses as its underlying int; these files name none of its values.
+    /// </summary>
+    public enum PlayerXPType : int
+    {
+    }
+
+    /// <summary>
+    /// Decal.Interop.Filters.SkillInfo
+    /// <para>
+    /// The skill or vital entry that get_Skill and get_Vital return.
+    /// These files call none of its members.
+    /// </para>
+    /// </summary>
+    public interface SkillInfo
+    {
+    }
+
+    /// <summary>
+    /// The kind of change that IWorldEvents.ChangeObject reports.
+    /// It crosses as its underlying int; these files name none of its values.
+    /// </summary>
+    public enum WorldChangeType : int
+    {
+    }
+
+    /// <summary>
+    /// Decal.Interop.Filters.WorldObject
+    /// <para>
+    /// The world object that IWorldEvents carries and IVendor returns.
+    /// These files call none of its members.
+    /// </para>
+    /// </summary>
+    public interface WorldObject
+    {
     }
 }
 

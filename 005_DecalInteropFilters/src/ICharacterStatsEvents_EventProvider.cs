@@ -1445,11 +1445,39 @@ namespace Decal.Interop.Filters
             this.m_ConnectionPointContainer = (IConnectionPointContainer) container;
         }
 
+        /// <summary>
+        /// Unadvises every sink still advised and releases the connection point. Failures are
+        /// swallowed, as a finalizer must not throw.
+        /// </summary>
+        ~ICharacterStatsEvents_EventProvider()
+        {
+            System.Threading.Monitor.Enter(this);
+            try
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    int count = this.m_aEventSinkHelpers.Count;
+                    for (int index = 0; index < count; index++)
+                    {
+                        ICharacterStatsEvents_SinkHelper helper = (ICharacterStatsEvents_SinkHelper) this.m_aEventSinkHelpers[index];
+                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                }
+            }
+            catch (Exception)
+            {
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+
         public void Dispose()
         {
-            // Only finalization is suppressed here. Advise connections are released through the
-            // remove accessors, and the connection point itself is released when the last helper
-            // goes.
+            // Runs the finalizer's cleanup now, then keeps it from running again.
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
     }

@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Threading;
 using Decal.Interop.Filters;
@@ -108,9 +109,38 @@ namespace Decal.Interop.Filters
 			m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)pContainer;
 		}
 
+		/// <summary>
+		/// Unadvises every sink still advised and releases the connection point. Failures are
+		/// swallowed, as a finalizer must not throw.
+		/// </summary>
+		~IPrefilterEvents_EventProvider()
+		{
+			Monitor.Enter(this);
+			try
+			{
+				if (m_ConnectionPoint != null)
+				{
+					int cnt = m_aEventSinkHelpers.Count;
+					for (int i = 0; i < cnt; i++)
+					{
+						IPrefilterEvents_SinkHelper eventSinkHelper = (IPrefilterEvents_SinkHelper)m_aEventSinkHelpers[i];
+						m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+					}
+					System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+				}
+			}
+			catch (Exception)
+			{
+			}
+			finally
+			{
+				Monitor.Exit(this);
+			}
+		}
+
 		public void Dispose()
 		{
-			Finalize();
+			typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
 			GC.SuppressFinalize(this);
 		}
 	}
@@ -270,9 +300,38 @@ namespace Decal.Interop.Filters
 			m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)pContainer;
 		}
 
+		/// <summary>
+		/// Unadvises every sink still advised and releases the connection point. Failures are
+		/// swallowed, as a finalizer must not throw.
+		/// </summary>
+		~IEchoSink2_EventProvider()
+		{
+			Monitor.Enter(this);
+			try
+			{
+				if (m_ConnectionPoint != null)
+				{
+					int cnt = m_aEventSinkHelpers.Count;
+					for (int i = 0; i < cnt; i++)
+					{
+						IEchoSink2_SinkHelper eventSinkHelper = (IEchoSink2_SinkHelper)m_aEventSinkHelpers[i];
+						m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+					}
+					System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+				}
+			}
+			catch (Exception)
+			{
+			}
+			finally
+			{
+				Monitor.Exit(this);
+			}
+		}
+
 		public void Dispose()
 		{
-			Finalize();
+			typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
 			GC.SuppressFinalize(this);
 		}
 	}

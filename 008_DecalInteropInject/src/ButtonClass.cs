@@ -68,5 +68,11 @@ namespace Decal.Interop.Inject
             [return: MarshalAs(UnmanagedType.Interface)]
             get;
         }
+
+        public virtual extern event ICommandEvents_DestroyEventHandler Destroy;
+        public virtual extern event ICommandEvents_HitEventHandler Hit;
+        public virtual extern event ICommandEvents_UnhitEventHandler Unhit;
+        public virtual extern event ICommandEvents_AcceptedEventHandler Accepted;
+        public virtual extern event ICommandEvents_CanceledEventHandler Canceled;
 	}
 }

@@ -76,8 +76,7 @@ namespace Decal.Interop.Inject
     [Guid("FEFE5CAB-10E4-404F-AD4D-184BCB506099"), ComImport, ClassInterface((short)0), TypeLibType((short)2)]
     public class InjectServiceClass : Interop.Core.IInjectService, InjectService
     {
-        [return: MarshalAs(UnmanagedType.IUnknown)]
-        public virtual extern object get_Site();
+        public virtual extern object Site { [return: MarshalAs(UnmanagedType.IUnknown)] get; }
 
         public virtual extern void InitPlugin([MarshalAs(UnmanagedType.IUnknown)] object pUnk);
     }
@@ -167,6 +166,9 @@ namespace Decal.Interop.Inject
         extern int global::Decal.Interop.Inject.IControl.ID { get; }
         extern int global::Decal.Interop.Inject.IControl.ChildCount { get; }
         extern global::Decal.Interop.Inject.IControl global::Decal.Interop.Inject.IControl.this[int nIndex, ePositionType posType = ePositionType.ePositionByIndex] { [return: MarshalAs(UnmanagedType.Interface)] get; }
+        public virtual extern event IPagerEvents_DestroyEventHandler Destroy;
+        public virtual extern event IPagerEvents_ChangeEventHandler Change;
+        public virtual extern event IPagerEvents_GetNextPositionEventHandler GetNextPosition;
     }
 
     [ComImport, ClassInterface((short)0), Guid("B2FBD583-B64C-4DFC-BAAA-34B8C21482F8")]
@@ -360,6 +362,93 @@ namespace Decal.Interop.Inject
         public virtual extern Interop.Core.tagRECT get_Position();
         public virtual extern int LoadControl([MarshalAs(UnmanagedType.Interface)] Layer pParent, int nID, [MarshalAs(UnmanagedType.IUnknown)] object pXMLSource);
         public virtual extern void LoadSchema([MarshalAs(UnmanagedType.BStr)] string strXMLSchema);
+        public virtual extern event IViewEvents_OnActivateEventHandler OnActivate;
+        public virtual extern event IViewEvents_OnDeactivateEventHandler OnDeactivate;
+        public virtual extern event IViewEvents_SizeEventHandler Size;
+        public virtual extern event IViewEvents_SizingEventHandler Sizing;
+    }
+
+    /// <summary>
+    /// Coclass interfaces: each carries the GUID of its class's default interface, and the events
+    /// of the class's source interface where it has one.
+    /// </summary>
+    [ComImport, Guid("9241862D-BA71-4317-8166-3A3E61CE3E5F"), CoClass(typeof(CanvasClass))]
+    public interface Canvas : ICanvas
+    {
+    }
+
+    [ComImport, Guid("0F5765A4-9F83-4077-8884-6CBDDCE348F7"), CoClass(typeof(ButtonClass))]
+    public interface Button : IButton, ICommandEvents_Event
+    {
+    }
+
+    [ComImport, Guid("47761792-2520-4802-8548-5CA580697614"), CoClass(typeof(InjectServiceClass))]
+    public interface InjectService : Interop.Core.IInjectService
+    {
+    }
+
+    [ComImport, Guid("5B7E9D99-BB3A-475D-842D-43EBEA8284EA"), CoClass(typeof(LayerClass))]
+    public interface Layer : ILayerSite
+    {
+    }
+
+    [ComImport, Guid("BD9FC464-C0D8-4823-8255-E818F8836B08"), CoClass(typeof(PagerClass))]
+    public interface Pager : IPager, IPagerEvents_Event
+    {
+    }
+
+    [ComImport, Guid("E9D10D39-63A9-478B-81FE-0045BA0593EF"), CoClass(typeof(PluginSiteClass))]
+    public interface PluginSite : IPluginSite
+    {
+    }
+
+    [ComImport, Guid("A2AE18B7-85C9-451C-8CC3-D0FFE6B86EEB"), CoClass(typeof(ViewClass))]
+    public interface View : IView, IViewEvents_Event
+    {
+    }
+
+    /// <summary>
+    /// BrushImageClass lists IBrushImage beside IImageCache and holds only IImageCache's members.
+    /// The files give it no GUID of its own, so it is declared here as IImageCache under that name.
+    /// </summary>
+    public interface IBrushImage : IImageCache
+    {
+    }
+
+    [CoClass(typeof(BrushImageClass))]
+    public interface BrushImage : IBrushImage
+    {
+    }
+
+    /// <summary>
+    /// The .NET events of each source interface, one per method. Subscribing runs through the
+    /// provider named here, which advises a sink helper on the connection point.
+    /// </summary>
+    [ComVisible(false), ComEventInterface(typeof(IViewEvents), typeof(IViewEvents_EventProvider))]
+    public interface IViewEvents_Event
+    {
+        event IViewEvents_OnActivateEventHandler OnActivate;
+        event IViewEvents_OnDeactivateEventHandler OnDeactivate;
+        event IViewEvents_SizeEventHandler Size;
+        event IViewEvents_SizingEventHandler Sizing;
+    }
+
+    [ComVisible(false), ComEventInterface(typeof(IPagerEvents), typeof(IPagerEvents_EventProvider))]
+    public interface IPagerEvents_Event
+    {
+        event IPagerEvents_DestroyEventHandler Destroy;
+        event IPagerEvents_ChangeEventHandler Change;
+        event IPagerEvents_GetNextPositionEventHandler GetNextPosition;
+    }
+
+    [ComVisible(false), ComEventInterface(typeof(ICommandEvents), typeof(ICommandEvents_EventProvider))]
+    public interface ICommandEvents_Event
+    {
+        event ICommandEvents_DestroyEventHandler Destroy;
+        event ICommandEvents_HitEventHandler Hit;
+        event ICommandEvents_UnhitEventHandler Unhit;
+        event ICommandEvents_AcceptedEventHandler Accepted;
+        event ICommandEvents_CanceledEventHandler Canceled;
     }
 
     [StructLayout(LayoutKind.Sequential, Pack = 4)]

@@ -339,6 +339,37 @@ namespace Decal.Interop.Inject {
             }
         }
         
+        event Decal.Interop.Inject.IViewEvents_OnActivateEventHandler Decal.Interop.Inject.IViewEvents_Event.OnActivate { add { this.add_OnActivate(value); } remove { this.remove_OnActivate(value); } }
+        
+        event Decal.Interop.Inject.IViewEvents_OnDeactivateEventHandler Decal.Interop.Inject.IViewEvents_Event.OnDeactivate { add { this.add_OnDeactivate(value); } remove { this.remove_OnDeactivate(value); } }
+        
+        event Decal.Interop.Inject.IViewEvents_SizeEventHandler Decal.Interop.Inject.IViewEvents_Event.Size { add { this.add_Size(value); } remove { this.remove_Size(value); } }
+        
+        event Decal.Interop.Inject.IViewEvents_SizingEventHandler Decal.Interop.Inject.IViewEvents_Event.Sizing { add { this.add_Sizing(value); } remove { this.remove_Sizing(value); } }
+        
+        /// <summary>
+        /// Unadvises every helper still advised and releases the connection point. Failures are
+        /// swallowed, as a finalizer must not throw.
+        /// </summary>
+        ~IViewEvents_EventProvider() {
+            System.Threading.Monitor.Enter(this);
+            try {
+                if ((this.m_ConnectionPoint != null)) {
+                    int n = this.m_aEventSinkHelpers.Count;
+                    for (int i = 0; (i < n); i = (i + 1)) {
+                        Decal.Interop.Inject.IViewEvents_SinkHelper helper = ((Decal.Interop.Inject.IViewEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
+                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                }
+            }
+            catch (System.Exception) {
+            }
+            finally {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+        
         /// <summary>
         /// The cast throws InvalidCastException unless the object implements
         /// IConnectionPointContainer. Nothing else touches COM until the first add.
@@ -352,7 +383,7 @@ namespace Decal.Interop.Inject {
         /// collector from running it a second time.
         /// </summary>
         public void Dispose() {
-            this.Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             System.GC.SuppressFinalize(this);
         }
     }
@@ -608,12 +639,41 @@ namespace Decal.Interop.Inject {
             }
         }
         
+        event Decal.Interop.Inject.IPagerEvents_DestroyEventHandler Decal.Interop.Inject.IPagerEvents_Event.Destroy { add { this.add_Destroy(value); } remove { this.remove_Destroy(value); } }
+        
+        event Decal.Interop.Inject.IPagerEvents_ChangeEventHandler Decal.Interop.Inject.IPagerEvents_Event.Change { add { this.add_Change(value); } remove { this.remove_Change(value); } }
+        
+        event Decal.Interop.Inject.IPagerEvents_GetNextPositionEventHandler Decal.Interop.Inject.IPagerEvents_Event.GetNextPosition { add { this.add_GetNextPosition(value); } remove { this.remove_GetNextPosition(value); } }
+        
+        /// <summary>
+        /// Unadvises every helper still advised and releases the connection point. Failures are
+        /// swallowed, as a finalizer must not throw.
+        /// </summary>
+        ~IPagerEvents_EventProvider() {
+            System.Threading.Monitor.Enter(this);
+            try {
+                if ((this.m_ConnectionPoint != null)) {
+                    int n = this.m_aEventSinkHelpers.Count;
+                    for (int i = 0; (i < n); i = (i + 1)) {
+                        Decal.Interop.Inject.IPagerEvents_SinkHelper helper = ((Decal.Interop.Inject.IPagerEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
+                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                }
+            }
+            catch (System.Exception) {
+            }
+            finally {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+        
         public IPagerEvents_EventProvider(object container) {
             this.m_ConnectionPointContainer = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(container));
         }
         
         public void Dispose() {
-            this.Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             System.GC.SuppressFinalize(this);
         }
     }
@@ -978,6 +1038,39 @@ namespace Decal.Interop.Inject {
             }
         }
         
+        event Decal.Interop.Inject.ICommandEvents_DestroyEventHandler Decal.Interop.Inject.ICommandEvents_Event.Destroy { add { this.add_Destroy(value); } remove { this.remove_Destroy(value); } }
+        
+        event Decal.Interop.Inject.ICommandEvents_HitEventHandler Decal.Interop.Inject.ICommandEvents_Event.Hit { add { this.add_Hit(value); } remove { this.remove_Hit(value); } }
+        
+        event Decal.Interop.Inject.ICommandEvents_UnhitEventHandler Decal.Interop.Inject.ICommandEvents_Event.Unhit { add { this.add_Unhit(value); } remove { this.remove_Unhit(value); } }
+        
+        event Decal.Interop.Inject.ICommandEvents_AcceptedEventHandler Decal.Interop.Inject.ICommandEvents_Event.Accepted { add { this.add_Accepted(value); } remove { this.remove_Accepted(value); } }
+        
+        event Decal.Interop.Inject.ICommandEvents_CanceledEventHandler Decal.Interop.Inject.ICommandEvents_Event.Canceled { add { this.add_Canceled(value); } remove { this.remove_Canceled(value); } }
+        
+        /// <summary>
+        /// Unadvises every helper still advised and releases the connection point. Failures are
+        /// swallowed, as a finalizer must not throw.
+        /// </summary>
+        ~ICommandEvents_EventProvider() {
+            System.Threading.Monitor.Enter(this);
+            try {
+                if ((this.m_ConnectionPoint != null)) {
+                    int n = this.m_aEventSinkHelpers.Count;
+                    for (int i = 0; (i < n); i = (i + 1)) {
+                        Decal.Interop.Inject.ICommandEvents_SinkHelper helper = ((Decal.Interop.Inject.ICommandEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
+                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                }
+            }
+            catch (System.Exception) {
+            }
+            finally {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+        
         /// <summary>
         /// The container cast fails here with InvalidCastException if the object is not a
         /// connection point container.
@@ -991,7 +1084,7 @@ namespace Decal.Interop.Inject {
         /// repeating it.
         /// </summary>
         public void Dispose() {
-            this.Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             System.GC.SuppressFinalize(this);
         }
     }
