@@ -194,9 +194,58 @@ namespace Decal.Interop.Render {
         /// finalizer again for this object.
         /// </summary>
         public void Dispose() {
-            this.Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             System.GC.SuppressFinalize(this);
         }
+
+        /// <summary>
+        /// Unadvises every sink still advised and releases the connection point. Failures are
+        /// swallowed, as a finalizer must not throw.
+        /// </summary>
+        ~IRenderServiceEvents_EventProvider() {
+            System.Threading.Monitor.Enter(this);
+            try {
+                if ((this.m_ConnectionPoint != null)) {
+                    int count = this.m_aEventSinkHelpers.Count;
+                    for (int i = 0; (i < count); i = (i + 1)) {
+                        IRenderServiceEvents_SinkHelper sinkHelper = ((IRenderServiceEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
+                        this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                }
+            }
+            catch (System.Exception) {
+            }
+            finally {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+
+        /// <summary>
+        /// Joins the DeviceLost event of IRenderServiceEvents_Event to add_DeviceLost and remove_DeviceLost.
+        /// </summary>
+        event IRenderServiceEvents_DeviceLostEventHandler IRenderServiceEvents_Event.DeviceLost {
+            add { this.add_DeviceLost(value); }
+            remove { this.remove_DeviceLost(value); }
+        }
+    }
+
+    /// <summary>
+    /// Interface HUDBackground, the coclass interface of HUDBackgroundClass
+    /// </summary>
+    [System.Runtime.InteropServices.ComImport()]
+    [System.Runtime.InteropServices.Guid("1B0AEBBF-D785-430F-B5B2-94FB0FABC2AF")]
+    [System.Runtime.InteropServices.CoClass(typeof(HUDBackgroundClass))]
+    public interface HUDBackground : IHUDBackground {
+    }
+
+    /// <summary>
+    /// Interface HUDView, the coclass interface of HUDViewClass
+    /// </summary>
+    [System.Runtime.InteropServices.ComImport()]
+    [System.Runtime.InteropServices.Guid("89D2D46A-FA62-466E-9D29-1A7344C30BD1")]
+    [System.Runtime.InteropServices.CoClass(typeof(HUDViewClass))]
+    public interface HUDView : IHUDView {
     }
 
     /// <summary>

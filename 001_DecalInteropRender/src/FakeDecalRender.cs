@@ -185,6 +185,16 @@ namespace Decal.Interop.Render
     public delegate void IRenderServiceEvents_DeviceLostEventHandler();
 
     /// <summary>
+    /// The .NET events of the source interface IRenderServiceEvents. Subscribing runs through
+    /// IRenderServiceEvents_EventProvider, which advises a helper on the connection point.
+    /// </summary>
+    [ComVisible(false), ComEventInterface(typeof(IRenderServiceEvents), typeof(IRenderServiceEvents_EventProvider))]
+    public interface IRenderServiceEvents_Event
+    {
+        event IRenderServiceEvents_DeviceLostEventHandler DeviceLost;
+    }
+
+    /// <summary>
     /// IRenderTarget interface, implements render targets
     /// </summary>
     [ComImport, TypeLibType(TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible), Guid("F229E8CB-6F85-46F5-9C8A-8399F60A37CB")]
@@ -234,6 +244,14 @@ namespace Decal.Interop.Render
     }
 
     /// <summary>
+    /// Coclass interface of RenderServiceClass, with the GUID of IRenderService and its events.
+    /// </summary>
+    [ComImport, Guid("BB70ABAC-FF03-41FE-8714-C24692C10827"), CoClass(typeof(RenderServiceClass))]
+    public interface RenderService : IRenderService, IRenderServiceEvents_Event
+    {
+    }
+
+    /// <summary>
     /// The source interface name is given as a string list ending in a double null, which is the
     /// form the string ComSourceInterfaces constructor expects. This links the class's events to
     /// IRenderServiceEvents.
@@ -259,5 +277,6 @@ namespace Decal.Interop.Render
         public virtual extern HUDBackground EncapsulateBackground([In] ref Decal.Interop.Inject.tagPOINT Coords, [MarshalAs(UnmanagedType.IUnknown), In] object pSurface);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x60020005)]
         public virtual extern void RemoveHUD([In, MarshalAs(UnmanagedType.Interface)] HUDView pHUD);
+        public virtual extern event IRenderServiceEvents_DeviceLostEventHandler DeviceLost;
     }
 }

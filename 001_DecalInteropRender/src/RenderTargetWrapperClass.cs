@@ -6,6 +6,14 @@ namespace Decal.Interop.Render
     using Decal.Interop.Core;
 
     /// <summary>
+    /// Coclass interface of RenderTargetWrapperClass, with the GUID of IRenderTarget.
+    /// </summary>
+    [ComImport, Guid("F229E8CB-6F85-46F5-9C8A-8399F60A37CB"), CoClass(typeof(RenderTargetWrapperClass))]
+    public interface RenderTargetWrapper : IRenderTarget
+    {
+    }
+
+    /// <summary>
     /// The runtime forwards every extern InternalCall member to the COM object with this class
     /// GUID. Creating an instance activates that coclass, so the GUID must match the registered
     /// component.
