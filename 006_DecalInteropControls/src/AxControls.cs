@@ -77,6 +77,39 @@ namespace Decal.Interop.Controls
             }
         }
 
+        event ICheckboxEvents_ChangeEventHandler ICheckboxEvents_Event.Change { add { this.add_Change(value); } remove { this.remove_Change(value); } }
+        event ICheckboxEvents_DestroyEventHandler ICheckboxEvents_Event.Destroy { add { this.add_Destroy(value); } remove { this.remove_Destroy(value); } }
+
+        /// <summary>
+        /// Unadvises every sink still advised and releases the connection point. Failures are
+        /// swallowed, as a finalizer must not throw.
+        /// </summary>
+        ~ICheckboxEvents_EventProvider()
+        {
+            Monitor.Enter(this);
+            try
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    int count = this.m_aEventSinkHelpers.Count;
+                    for (int index = 0; index < count; index++)
+                    {
+                        ICheckboxEvents_SinkHelper helper = (ICheckboxEvents_SinkHelper) this.m_aEventSinkHelpers[index];
+                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                }
+            }
+            catch (Exception)
+            {
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
+        }
+
+
         public void Dispose()
         {
             // Finalize is protected, so it is reached through reflection. Invoking the virtual
@@ -289,6 +322,40 @@ namespace Decal.Interop.Controls
             }
         }
 
+        event IChoiceEvents_ChangeEventHandler IChoiceEvents_Event.Change { add { this.add_Change(value); } remove { this.remove_Change(value); } }
+        event IChoiceEvents_DestroyEventHandler IChoiceEvents_Event.Destroy { add { this.add_Destroy(value); } remove { this.remove_Destroy(value); } }
+        event IChoiceEvents_DropDownEventHandler IChoiceEvents_Event.DropDown { add { this.add_DropDown(value); } remove { this.remove_DropDown(value); } }
+
+        /// <summary>
+        /// Unadvises every sink still advised and releases the connection point. Failures are
+        /// swallowed, as a finalizer must not throw.
+        /// </summary>
+        ~IChoiceEvents_EventProvider()
+        {
+            Monitor.Enter(this);
+            try
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    int count = this.m_aEventSinkHelpers.Count;
+                    for (int index = 0; index < count; index++)
+                    {
+                        IChoiceEvents_SinkHelper helper = (IChoiceEvents_SinkHelper) this.m_aEventSinkHelpers[index];
+                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                }
+            }
+            catch (Exception)
+            {
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
+        }
+
+
         public void Dispose()
         {
             // Runs the finalizer through reflection because it is protected, then suppresses it so
@@ -470,6 +537,38 @@ namespace Decal.Interop.Controls
             }
         }
 
+        event IControlEvents_DestroyEventHandler IControlEvents_Event.Destroy { add { this.add_Destroy(value); } remove { this.remove_Destroy(value); } }
+
+        /// <summary>
+        /// Unadvises every sink still advised and releases the connection point. Failures are
+        /// swallowed, as a finalizer must not throw.
+        /// </summary>
+        ~IControlEvents_EventProvider()
+        {
+            Monitor.Enter(this);
+            try
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    int count = this.m_aEventSinkHelpers.Count;
+                    for (int index = 0; index < count; index++)
+                    {
+                        IControlEvents_SinkHelper helper = (IControlEvents_SinkHelper) this.m_aEventSinkHelpers[index];
+                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                }
+            }
+            catch (Exception)
+            {
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
+        }
+
+
         public void Dispose()
         {
             // Reaches the protected finalizer by reflection, then keeps the collector from calling
@@ -592,6 +691,39 @@ namespace Decal.Interop.Controls
                 Monitor.Exit(this);
             }
         }
+
+        event IListEvents_ChangeEventHandler IListEvents_Event.Change { add { this.add_Change(value); } remove { this.remove_Change(value); } }
+        event IListEvents_DestroyEventHandler IListEvents_Event.Destroy { add { this.add_Destroy(value); } remove { this.remove_Destroy(value); } }
+
+        /// <summary>
+        /// Unadvises every sink still advised and releases the connection point. Failures are
+        /// swallowed, as a finalizer must not throw.
+        /// </summary>
+        ~IListEvents_EventProvider()
+        {
+            Monitor.Enter(this);
+            try
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    int count = this.m_aEventSinkHelpers.Count;
+                    for (int index = 0; index < count; index++)
+                    {
+                        IListEvents_SinkHelper helper = (IListEvents_SinkHelper) this.m_aEventSinkHelpers[index];
+                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                }
+            }
+            catch (Exception)
+            {
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
+        }
+
 
         public void Dispose()
         {
@@ -752,6 +884,39 @@ namespace Decal.Interop.Controls
                 Monitor.Exit(this);
             }
         }
+
+        event INotebookEvents_ChangeEventHandler INotebookEvents_Event.Change { add { this.add_Change(value); } remove { this.remove_Change(value); } }
+        event INotebookEvents_DestroyEventHandler INotebookEvents_Event.Destroy { add { this.add_Destroy(value); } remove { this.remove_Destroy(value); } }
+
+        /// <summary>
+        /// Unadvises every sink still advised and releases the connection point. Failures are
+        /// swallowed, as a finalizer must not throw.
+        /// </summary>
+        ~INotebookEvents_EventProvider()
+        {
+            Monitor.Enter(this);
+            try
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    int count = this.m_aEventSinkHelpers.Count;
+                    for (int index = 0; index < count; index++)
+                    {
+                        INotebookEvents_SinkHelper helper = (INotebookEvents_SinkHelper) this.m_aEventSinkHelpers[index];
+                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                }
+            }
+            catch (Exception)
+            {
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
+        }
+
 
         public void Dispose()
         {

@@ -30,13 +30,10 @@ namespace Decal.Interop.Controls
         extern int Decal.Interop.Inject.IControl.ID { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
         extern int Decal.Interop.Inject.IControl.ChildCount { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
         /// <summary>
-        /// get_Child is the accessor name produced by the "Child" indexer on the interfaces. It
-        /// must keep this name, or the explicit implementation no longer matches the interface
-        /// member.
+        /// The "Child" indexer of IControl, whose accessor is named get_Child.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), SpecialName]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        extern Decal.Interop.Inject.IControl Decal.Interop.Inject.IControl.get_Child(int nIndex, ePositionType posType = 0);
+        extern Decal.Interop.Inject.IControl Decal.Interop.Inject.IControl.this[int nIndex, ePositionType posType] { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        public virtual extern event IControlEvents_DestroyEventHandler Destroy;
     }
 
     /// <summary>
@@ -77,9 +74,9 @@ namespace Decal.Interop.Controls
         extern void Decal.Interop.Inject.IControl.DestroyChild(int nIndex, ePositionType posType = 0);
         extern int Decal.Interop.Inject.IControl.ID { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
         extern int Decal.Interop.Inject.IControl.ChildCount { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), SpecialName]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        extern Decal.Interop.Inject.IControl Decal.Interop.Inject.IControl.get_Child(int nIndex, ePositionType posType = 0);
+        extern Decal.Interop.Inject.IControl Decal.Interop.Inject.IControl.this[int nIndex, ePositionType posType] { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        public virtual extern event ICheckboxEvents_DestroyEventHandler Destroy;
+        public virtual extern event ICheckboxEvents_ChangeEventHandler Change;
     }
 
     [ComImport, ComSourceInterfaces("Decal.Interop.Controls.IChoiceEvents\0\0"), Guid("E099DC60-0F19-4690-AB7C-8B5834DA286E"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None)]
@@ -124,9 +121,10 @@ namespace Decal.Interop.Controls
         extern void Decal.Interop.Inject.IControl.DestroyChild(int nIndex, ePositionType posType = 0);
         extern int Decal.Interop.Inject.IControl.ID { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
         extern int Decal.Interop.Inject.IControl.ChildCount { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
-        [SpecialName, MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        extern Decal.Interop.Inject.IControl Decal.Interop.Inject.IControl.get_Child(int nIndex, ePositionType posType = 0);
+        extern Decal.Interop.Inject.IControl Decal.Interop.Inject.IControl.this[int nIndex, ePositionType posType] { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        public virtual extern event IChoiceEvents_DestroyEventHandler Destroy;
+        public virtual extern event IChoiceEvents_ChangeEventHandler Change;
+        public virtual extern event IChoiceEvents_DropDownEventHandler DropDown;
     }
 
     /// <summary>
@@ -146,9 +144,12 @@ namespace Decal.Interop.Controls
         extern void Decal.Interop.Inject.IControl.DestroyChild(int nIndex, ePositionType posType = 0);
         extern int Decal.Interop.Inject.IControl.ID { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
         extern int Decal.Interop.Inject.IControl.ChildCount { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), SpecialName]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        extern Decal.Interop.Inject.IControl Decal.Interop.Inject.IControl.get_Child(int nIndex, ePositionType posType = 0);
+        extern Decal.Interop.Inject.IControl Decal.Interop.Inject.IControl.this[int nIndex, ePositionType posType] { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        public virtual extern event ICommandEvents_DestroyEventHandler Destroy;
+        public virtual extern event ICommandEvents_HitEventHandler Hit;
+        public virtual extern event ICommandEvents_UnhitEventHandler Unhit;
+        public virtual extern event ICommandEvents_AcceptedEventHandler Accepted;
+        public virtual extern event ICommandEvents_CanceledEventHandler Canceled;
     }
 
     [ComImport, ComSourceInterfaces("Decal.Interop.Controls.IEditEvents\0\0"), Guid("8E8F88D2-AA47-474E-9DB7-912D49C8BE9D"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None)]
@@ -170,9 +171,11 @@ namespace Decal.Interop.Controls
         extern void Decal.Interop.Inject.IControl.DestroyChild(int nIndex, ePositionType posType = 0);
         extern int Decal.Interop.Inject.IControl.ID { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
         extern int Decal.Interop.Inject.IControl.ChildCount { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), SpecialName]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        extern Decal.Interop.Inject.IControl Decal.Interop.Inject.IControl.get_Child(int nIndex, ePositionType posType = 0);
+        extern Decal.Interop.Inject.IControl Decal.Interop.Inject.IControl.this[int nIndex, ePositionType posType] { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        public virtual extern event IEditEvents_DestroyEventHandler Destroy;
+        public virtual extern event IEditEvents_BeginEventHandler Begin;
+        public virtual extern event IEditEvents_ChangeEventHandler Change;
+        public virtual extern event IEditEvents_EndEventHandler End;
     }
 
     [ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("CD6556CD-F8D9-4CB0-AB7C-7C33058294E4"), ComSourceInterfaces("Decal.Interop.Inject.IControlEvents, Decal.Interop.Inject, Version=2.9.7.5, Culture=neutral, PublicKeyToken=481f17d392f1fb65\0\0"), ClassInterface(ClassInterfaceType.None)]
@@ -184,9 +187,8 @@ namespace Decal.Interop.Controls
         extern void Decal.Interop.Inject.IControl.DestroyChild(int nIndex, ePositionType posType = 0);
         extern int Decal.Interop.Inject.IControl.ID { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
         extern int Decal.Interop.Inject.IControl.ChildCount { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
-        [SpecialName, MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        extern Decal.Interop.Inject.IControl Decal.Interop.Inject.IControl.get_Child(int nIndex, ePositionType posType = 0);
+        extern Decal.Interop.Inject.IControl Decal.Interop.Inject.IControl.this[int nIndex, ePositionType posType] { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        public virtual extern event IControlEvents_DestroyEventHandler Destroy;
     }
 
     /// <summary>

@@ -3,6 +3,7 @@ using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.ComTypes;
 using System.Collections;
 using System.Reflection;
+using System.Threading;
 
 namespace Decal.Interop.Controls
 {
@@ -126,6 +127,36 @@ namespace Decal.Interop.Controls
 		{
 			m_ConnectionPointContainer = (IConnectionPointContainer)pIConnectPtCont;
 		}
+
+		/// <summary>
+		/// Unadvises every sink still advised and releases the connection point. Failures are
+		/// swallowed, as a finalizer must not throw.
+		/// </summary>
+		~IScrollerEvents_EventProvider()
+		{
+			Monitor.Enter(this);
+			try
+			{
+				if (this.m_ConnectionPoint != null)
+				{
+					int count = this.m_aEventSinkHelpers.Count;
+					for (int index = 0; index < count; index++)
+					{
+						IScrollerEvents_SinkHelper helper = (IScrollerEvents_SinkHelper) this.m_aEventSinkHelpers[index];
+						this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+					}
+					Marshal.ReleaseComObject(this.m_ConnectionPoint);
+				}
+			}
+			catch (Exception)
+			{
+			}
+			finally
+			{
+				Monitor.Exit(this);
+			}
+		}
+
 
 		public void Dispose()
 		{

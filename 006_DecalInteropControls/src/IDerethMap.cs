@@ -17,9 +17,9 @@ namespace Decal.Interop.Controls
     public interface IDerethMap : IControl
     {
         /// <summary>
-        /// posType defaults to eByIndex, so callers who omit it address the child by position.
+        /// posType defaults to ePositionByIndex, so callers who omit it address the child by position.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-        new void DestroyChild(int nIndex, [Optional, DefaultParameterValue(ePositionType.eByIndex)] ePositionType posType);
+        new void DestroyChild(int nIndex, [Optional, DefaultParameterValue(ePositionType.ePositionByIndex)] ePositionType posType);
     }
 }

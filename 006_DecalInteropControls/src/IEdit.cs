@@ -21,7 +21,7 @@ namespace Decal.Interop.Controls
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         [DispId(1)]
-        new void DestroyChild(int nIndex, [Optional, DefaultParameterValue(ePositionType.eByIndex)] ePositionType posType);
+        new void DestroyChild(int nIndex, [Optional, DefaultParameterValue(ePositionType.ePositionByIndex)] ePositionType posType);
         
         /// <summary>
         /// Selects the text range from nStart to nEnd.

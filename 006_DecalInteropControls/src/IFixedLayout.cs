@@ -20,7 +20,7 @@ namespace Decal.Interop.Controls
         /// Method order below fixes the vtable layout, so never reorder or insert members.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-        new void DestroyChild(int nIndex, [Optional, DefaultParameterValue(ePositionType.eByIndex)] ePositionType posType);
+        new void DestroyChild(int nIndex, [Optional, DefaultParameterValue(ePositionType.ePositionByIndex)] ePositionType posType);
         
         [DispId(2)]
         int ID
@@ -42,7 +42,7 @@ namespace Decal.Interop.Controls
         /// </summary>
         [IndexerName("Child")]
         [DispId(4)]
-        IControl this[int nIndex, [Optional, DefaultParameterValue(ePositionType.eByIndex)] ePositionType posType]
+        IControl this[int nIndex, [Optional, DefaultParameterValue(ePositionType.ePositionByIndex)] ePositionType posType]
         {
             [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
             [return: MarshalAs(UnmanagedType.Interface)]

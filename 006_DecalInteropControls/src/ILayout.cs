@@ -20,6 +20,6 @@ namespace Decal.Interop.Controls
         /// </summary>
         [DispId(1)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-        new void DestroyChild(int nIndex, [Optional, DefaultParameterValue(ePositionType.eByIndex)] ePositionType posType);
+        new void DestroyChild(int nIndex, [Optional, DefaultParameterValue(ePositionType.ePositionByIndex)] ePositionType posType);
     }
 }

@@ -18,7 +18,7 @@ namespace Decal.Interop.Controls
     public interface IList : IListDisp
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-        new void DestroyChild(int nIndex, [Optional, DefaultParameterValue(ePositionType.eByIndex)] ePositionType posType);
+        new void DestroyChild(int nIndex, [Optional, DefaultParameterValue(ePositionType.ePositionByIndex)] ePositionType posType);
         
         [DispId(2)]
         int ID
@@ -35,11 +35,11 @@ namespace Decal.Interop.Controls
         }
         
         /// <summary>
-        /// The indexer is named "Child" for COM, and posType defaults to eByIndex.
+        /// The indexer is named "Child" for COM, and posType defaults to ePositionByIndex.
         /// </summary>
         [IndexerName("Child")]
         [DispId(4)]
-        IControl this[int nIndex, [Optional, DefaultParameterValue(ePositionType.eByIndex)] ePositionType posType]
+        IControl this[int nIndex, [Optional, DefaultParameterValue(ePositionType.ePositionByIndex)] ePositionType posType]
         {
             [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
             [return: MarshalAs(UnmanagedType.Interface)]

@@ -17,7 +17,7 @@ namespace Decal.Interop.Controls
     public interface IPageLayout : IPageLayoutDisp
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-        new void DestroyChild(int nIndex, [Optional, DefaultParameterValue(ePositionType.eByIndex)] ePositionType posType);
+        new void DestroyChild(int nIndex, [Optional, DefaultParameterValue(ePositionType.ePositionByIndex)] ePositionType posType);
         
         [DispId(2)]
         int ID
@@ -35,7 +35,7 @@ namespace Decal.Interop.Controls
         
         [IndexerName("Child")]
         [DispId(4)]
-        IControl this[int nIndex, [Optional, DefaultParameterValue(ePositionType.eByIndex)] ePositionType posType]
+        IControl this[int nIndex, [Optional, DefaultParameterValue(ePositionType.ePositionByIndex)] ePositionType posType]
         {
             [return: MarshalAs(UnmanagedType.Interface)]
             [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]

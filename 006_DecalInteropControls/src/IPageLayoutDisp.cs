@@ -17,6 +17,6 @@ namespace Decal.Interop.Controls
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         [DispId(1)]
-        new void DestroyChild(int nIndex, [Optional, DefaultParameterValue(ePositionType.eByIndex)] ePositionType posType);
+        new void DestroyChild(int nIndex, [Optional, DefaultParameterValue(ePositionType.ePositionByIndex)] ePositionType posType);
     }
 }

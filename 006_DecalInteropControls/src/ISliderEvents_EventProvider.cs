@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.ComTypes;
 using System.Threading;
@@ -163,8 +164,39 @@ namespace Decal.Interop.Controls
 			}
 		}
 
+		/// <summary>
+		/// Unadvises every sink still advised and releases the connection point. Failures are
+		/// swallowed, as a finalizer must not throw.
+		/// </summary>
+		~ISliderEvents_EventProvider()
+		{
+			Monitor.Enter(this);
+			try
+			{
+				if (this.m_ConnectionPoint != null)
+				{
+					int count = this.m_aEventSinkHelpers.Count;
+					for (int index = 0; index < count; index++)
+					{
+						ISliderEvents_SinkHelper helper = (ISliderEvents_SinkHelper) this.m_aEventSinkHelpers[index];
+						this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+					}
+					Marshal.ReleaseComObject(this.m_ConnectionPoint);
+				}
+			}
+			catch (Exception)
+			{
+			}
+			finally
+			{
+				Monitor.Exit(this);
+			}
+		}
+
+
 		public void Dispose()
 		{
+			typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
 			GC.SuppressFinalize(this);
 		}
 	}

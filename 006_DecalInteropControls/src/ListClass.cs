@@ -12,6 +12,7 @@ namespace Decal.Interop.Controls {
     [TypeLibTypeAttribute(((System.Int16)(1080)))]
     [GuidAttribute("F1CA14E3-9CD8-46B6-B623-E24FA06634E8")]
     [ComVisibleAttribute(false)]
+    [ComEventInterfaceAttribute(typeof(IListEvents), typeof(IListEvents_EventProvider))]
     public interface IListEvents_Event {
         
         /// <summary>
@@ -19,22 +20,13 @@ namespace Decal.Interop.Controls {
         /// recognise it across control types.
         /// </summary>
         [DispIdAttribute(1)]
-        void Destroy(int nID);
-        
-        [DispIdAttribute(108)]
-        void ContextMenu(int lRow, int lColumn);
+        event IListEvents_DestroyEventHandler Destroy;
         
         /// <summary>
-        /// ColumnResize reports the new width in the same units that ColumnWidth reads and writes.
+        /// Change is DispId 6 on IListEvents and carries the column and row of the changed cell.
         /// </summary>
-        [DispIdAttribute(109)]
-        void ColumnResize(int lColumn, int lNewWidth);
-        
-        [DispIdAttribute(110)]
-        void ItemDblClick(int lRow, int lColumn);
-        
-        [DispIdAttribute(111)]
-        void ItemSelect(int lRow, int lColumn);
+        [DispIdAttribute(6)]
+        event IListEvents_ChangeEventHandler Change;
     }
     
     /// <summary>
@@ -118,8 +110,8 @@ namespace Decal.Interop.Controls {
         public virtual extern void set_Color(int nX, int nY, [In()] int pVal);
         
         /// <summary>
-        /// DispId 112 is also not shared with any event id used by IListEvents, whose ids run 108
-        /// to 111.
+        /// DispId 112 is also not shared with any event id used by IListEvents, whose ids are 1
+        /// and 6.
         /// </summary>
         [DispIdAttribute(112)]
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
@@ -147,5 +139,7 @@ namespace Decal.Interop.Controls {
             [return: MarshalAs(UnmanagedType.Interface)]
             get;
         }
+        public virtual extern event IListEvents_DestroyEventHandler Destroy;
+        public virtual extern event IListEvents_ChangeEventHandler Change;
     }
 }

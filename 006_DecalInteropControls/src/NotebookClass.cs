@@ -66,5 +66,7 @@ namespace Decal.Interop.Controls {
             [return: MarshalAs(UnmanagedType.Interface)]
             get;
         }
+        public virtual extern event INotebookEvents_DestroyEventHandler Destroy;
+        public virtual extern event INotebookEvents_ChangeEventHandler Change;
     }
 }

@@ -44,5 +44,6 @@ namespace Decal.Interop.Controls {
             [return: MarshalAs(UnmanagedType.Interface)]
             get;
         }
+        public virtual extern event IControlEvents_DestroyEventHandler Destroy;
     }
 }

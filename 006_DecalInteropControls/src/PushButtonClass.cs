@@ -45,5 +45,10 @@ namespace Decal.Interop.Controls {
             [return: MarshalAs(UnmanagedType.Interface)]
             get;
         }
+        public virtual extern event ICommandEvents_DestroyEventHandler Destroy;
+        public virtual extern event ICommandEvents_HitEventHandler Hit;
+        public virtual extern event ICommandEvents_UnhitEventHandler Unhit;
+        public virtual extern event ICommandEvents_AcceptedEventHandler Accepted;
+        public virtual extern event ICommandEvents_CanceledEventHandler Canceled;
     }
 }

@@ -46,13 +46,14 @@ namespace Decal.Interop.Controls {
     [TypeLibTypeAttribute(((System.Int16)(1080)))]
     [GuidAttribute("CA6907A8-2C78-4215-A2BC-1AB231A12F7C")]
     [ComVisibleAttribute(false)]
+    [ComEventInterfaceAttribute(typeof(IScrollerEvents), typeof(IScrollerEvents_EventProvider))]
     public interface IScrollerEvents_Event {
         
         [DispIdAttribute(1)]
-        void Destroy(int nID);
+        event IScrollerEvents_DestroyEventHandler Destroy;
         
         [DispIdAttribute(6)]
-        void Change(int nID, int nX, int nY);
+        event IScrollerEvents_ChangeEventHandler Change;
     }
     
     /// <summary>
@@ -98,5 +99,65 @@ namespace Decal.Interop.Controls {
             [return: MarshalAs(UnmanagedType.Interface)]
             get;
         }
+        
+        /// <summary>
+        /// The members of IScroller beyond IControl, in its order and with its DispIds.
+        /// </summary>
+        public virtual extern tagSIZE Viewport {
+            [DispIdAttribute(1610809344)]
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            get;
+        }
+        
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        public virtual extern tagSIZE get_Area();
+        
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        public virtual extern void set_Area([In()] ref tagSIZE pVal);
+        
+        public virtual extern bool HorizontalEnabled {
+            [DispIdAttribute(1610809347)]
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            get;
+            [DispIdAttribute(1610809347)]
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            [param: In()]
+            set;
+        }
+        
+        public virtual extern bool VerticalEnabled {
+            [DispIdAttribute(1610809349)]
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            get;
+            [DispIdAttribute(1610809349)]
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            [param: In()]
+            set;
+        }
+        
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        public virtual extern void CreateClient([MarshalAs(UnmanagedType.Interface)] ILayer pChild);
+        
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        public virtual extern tagPOINT get_Offset();
+        
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        public virtual extern void set_Offset([In()] ref tagPOINT pVal);
+        
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        public virtual extern void ScrollTo(ref tagPOINT ptOffset);
+        
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        public virtual extern tagSIZE get_Increments();
+        
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        public virtual extern void set_Increments([In()] ref tagSIZE pVal);
+        
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        public virtual extern void ResetScroller();
+        
+        public virtual extern event IScrollerEvents_DestroyEventHandler Destroy;
+        
+        public virtual extern event IScrollerEvents_ChangeEventHandler Change;
     }
 }

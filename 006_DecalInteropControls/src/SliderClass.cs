@@ -42,13 +42,14 @@ namespace Decal.Interop.Controls {
     [TypeLibTypeAttribute(((System.Int16)(1080)))]
     [GuidAttribute("F682A931-F354-4501-88E0-9391C50FA005")]
     [ComVisibleAttribute(false)]
+    [ComEventInterfaceAttribute(typeof(ISliderEvents), typeof(ISliderEvents_EventProvider))]
     public interface ISliderEvents_Event {
         
         [DispIdAttribute(1)]
-        void Destroy(int nID);
+        event ISliderEvents_DestroyEventHandler Destroy;
         
         [DispIdAttribute(6)]
-        void Change(int nID, int lValue);
+        event ISliderEvents_ChangeEventHandler Change;
     }
     
     /// <summary>
@@ -89,5 +90,7 @@ namespace Decal.Interop.Controls {
             [return: MarshalAs(UnmanagedType.Interface)]
             get;
         }
+        public virtual extern event ISliderEvents_DestroyEventHandler Destroy;
+        public virtual extern event ISliderEvents_ChangeEventHandler Change;
     }
 }

@@ -29,8 +29,7 @@ namespace Decal.Interop.Controls
         /// The child comes back as a COM interface, so its lifetime follows the runtime callable
         /// wrapper.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        extern Decal.Interop.Inject.IControl Decal.Interop.Inject.IControl.get_Child(int nIndex, Decal.Interop.Inject.ePositionType posType = default(Decal.Interop.Inject.ePositionType));
+        extern Decal.Interop.Inject.IControl Decal.Interop.Inject.IControl.this[int nIndex, Decal.Interop.Inject.ePositionType posType] { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        public virtual extern event IControlEvents_DestroyEventHandler Destroy;
     }
 }

@@ -202,4 +202,136 @@ namespace Decal.Interop.Controls {
     [ComVisibleAttribute(false)]
     public interface PageLayout : IPageLayoutDisp {
     }
+    
+    /// <summary>
+    /// The other coclass interfaces: each carries the GUID of the interface its class lists first
+    /// (a column, of its class), and CoClass lets `new` create that class.
+    /// </summary>
+    [GuidAttribute("6450E486-03E6-493C-9D3B-9B36A5F50E65")]
+    [InterfaceTypeAttribute(ComInterfaceType.InterfaceIsIDispatch)]
+    [CoClassAttribute(typeof(BorderLayoutClass))]
+    [ComVisibleAttribute(false)]
+    public interface BorderLayout : ILayout {
+    }
+    
+    [GuidAttribute("48E444F1-8E30-4E4C-B203-4C87FC901586")]
+    [InterfaceTypeAttribute(ComInterfaceType.InterfaceIsIDispatch)]
+    [CoClassAttribute(typeof(CheckColumnClass))]
+    [ComVisibleAttribute(false)]
+    public interface CheckColumn : IListColumn {
+    }
+    
+    [GuidAttribute("63D0BB56-1552-4F8C-99CC-52006DD47E9E")]
+    [InterfaceTypeAttribute(ComInterfaceType.InterfaceIsIDispatch)]
+    [CoClassAttribute(typeof(CheckboxClass))]
+    [ComVisibleAttribute(false)]
+    public interface Checkbox : ICheckbox {
+    }
+    
+    [GuidAttribute("BD2B37B8-80DE-4F50-ACF8-ED2525B27336")]
+    [InterfaceTypeAttribute(ComInterfaceType.InterfaceIsIDispatch)]
+    [CoClassAttribute(typeof(ChoiceClass))]
+    [ComVisibleAttribute(false)]
+    public interface Choice : IChoice {
+    }
+    
+    [GuidAttribute("D4FBCA22-45B4-4775-A181-1D4EEC3BFEA1")]
+    [InterfaceTypeAttribute(ComInterfaceType.InterfaceIsIDispatch)]
+    [CoClassAttribute(typeof(DerethMapClass))]
+    [ComVisibleAttribute(false)]
+    public interface DerethMap : IDerethMap {
+    }
+    
+    [GuidAttribute("D7EA9129-E36A-4317-BF24-76DA5967DA75")]
+    [InterfaceTypeAttribute(ComInterfaceType.InterfaceIsIDispatch)]
+    [CoClassAttribute(typeof(EditClass))]
+    [ComVisibleAttribute(false)]
+    public interface Edit : IEdit {
+    }
+    
+    [GuidAttribute("6450E486-03E6-493C-9D3B-9B36A5F50E65")]
+    [InterfaceTypeAttribute(ComInterfaceType.InterfaceIsIDispatch)]
+    [CoClassAttribute(typeof(FixedLayoutClass))]
+    [ComVisibleAttribute(false)]
+    public interface FixedLayout : ILayout {
+    }
+    
+    [GuidAttribute("AAAB9EEA-06E8-4F0A-A926-3A9AB45939FF")]
+    [InterfaceTypeAttribute(ComInterfaceType.InterfaceIsIDispatch)]
+    [CoClassAttribute(typeof(PushButtonClass))]
+    [ComVisibleAttribute(false)]
+    public interface PushButton : IPushButton {
+    }
+    
+    [GuidAttribute("10D12549-8F59-4F06-83FB-D08FB76337F3")]
+    [InterfaceTypeAttribute(ComInterfaceType.InterfaceIsIDispatch)]
+    [CoClassAttribute(typeof(SliderClass))]
+    [ComVisibleAttribute(false)]
+    public interface Slider : ISlider {
+    }
+    
+    [GuidAttribute("93C28CFF-DCF4-4B63-AB00-A89453940CFE")]
+    [InterfaceTypeAttribute(ComInterfaceType.InterfaceIsIDispatch)]
+    [CoClassAttribute(typeof(StaticTextClass))]
+    [ComVisibleAttribute(false)]
+    public interface StaticText : IStatic {
+    }
+    
+    [GuidAttribute("864DEABF-D079-4B61-A8CF-081418179239")]
+    [InterfaceTypeAttribute(ComInterfaceType.InterfaceIsIDispatch)]
+    [CoClassAttribute(typeof(TextColumnClass))]
+    [ComVisibleAttribute(false)]
+    public interface TextColumn : IListColumn {
+    }
+    
+    /// <summary>
+    /// The .NET events of each source interface, one per method. Subscribing runs through the
+    /// provider named here, which advises a sink helper on the connection point.
+    /// </summary>
+    [ComVisibleAttribute(false)]
+    [ComEventInterfaceAttribute(typeof(ICheckboxEvents), typeof(ICheckboxEvents_EventProvider))]
+    public interface ICheckboxEvents_Event {
+        event ICheckboxEvents_DestroyEventHandler Destroy;
+        event ICheckboxEvents_ChangeEventHandler Change;
+    }
+    
+    [ComVisibleAttribute(false)]
+    [ComEventInterfaceAttribute(typeof(IChoiceEvents), typeof(IChoiceEvents_EventProvider))]
+    public interface IChoiceEvents_Event {
+        event IChoiceEvents_DestroyEventHandler Destroy;
+        event IChoiceEvents_ChangeEventHandler Change;
+        event IChoiceEvents_DropDownEventHandler DropDown;
+    }
+    
+    [ComVisibleAttribute(false)]
+    [ComEventInterfaceAttribute(typeof(Decal.Interop.Inject.ICommandEvents), typeof(ICommandEvents_EventProvider))]
+    public interface ICommandEvents_Event {
+        event ICommandEvents_DestroyEventHandler Destroy;
+        event ICommandEvents_HitEventHandler Hit;
+        event ICommandEvents_UnhitEventHandler Unhit;
+        event ICommandEvents_AcceptedEventHandler Accepted;
+        event ICommandEvents_CanceledEventHandler Canceled;
+    }
+    
+    [ComVisibleAttribute(false)]
+    [ComEventInterfaceAttribute(typeof(Decal.Interop.Inject.IControlEvents), typeof(IControlEvents_EventProvider))]
+    public interface IControlEvents_Event {
+        event IControlEvents_DestroyEventHandler Destroy;
+    }
+    
+    [ComVisibleAttribute(false)]
+    [ComEventInterfaceAttribute(typeof(IEditEvents), typeof(IEditEvents_EventProvider))]
+    public interface IEditEvents_Event {
+        event IEditEvents_DestroyEventHandler Destroy;
+        event IEditEvents_BeginEventHandler Begin;
+        event IEditEvents_ChangeEventHandler Change;
+        event IEditEvents_EndEventHandler End;
+    }
+    
+    [ComVisibleAttribute(false)]
+    [ComEventInterfaceAttribute(typeof(INotebookEvents), typeof(INotebookEvents_EventProvider))]
+    public interface INotebookEvents_Event {
+        event INotebookEvents_DestroyEventHandler Destroy;
+        event INotebookEvents_ChangeEventHandler Change;
+    }
 }
