@@ -14,22 +14,23 @@ namespace Tests
 			typeof(INotebookEvents), typeof(ISliderEvents), typeof(IScrollerEvents), typeof(IEditEvents), typeof(InjectCommandEvents));
 		private readonly List<string> m_Received = new List<string>();
 
+		private void First(int id) => m_Received.Add("first destroy " + id);
+
+		private void Second(int id) => m_Received.Add("second destroy " + id);
+
 		/// <summary>
-		/// Subscribes two Destroy handlers through subscribe, raises Destroy and each other event,
-		/// then removes the first handler and raises Destroy again.
+		/// With First and Second subscribed to Destroy, raises Destroy and each other event, then
+		/// removes First through removeFirst and raises Destroy again.
 		/// </summary>
-		private void RaiseAll<TSource>(Action<Action<int>, bool> subscribe, params (string Method, object[] Args)[] others)
+		private void RaiseAll<TSource>(Action removeFirst, params (string Method, object[] Args)[] others)
 		{
-			Action<int> first = id => m_Received.Add("first destroy " + id);
-			subscribe(first, true);
-			subscribe(id => m_Received.Add("second destroy " + id), true);
 			ConnectionPoint point = m_Host[typeof(TSource)];
 			point.Raise("Destroy", 1);
 			foreach ((string method, object[] args) in others)
 			{
 				point.Raise(method, args);
 			}
-			subscribe(first, false);
+			removeFirst();
 			point.Raise("Destroy", 2);
 		}
 
@@ -45,9 +46,10 @@ namespace Tests
 		public void CheckboxEvents_HandlersReceiveUntilRemoved()
 		{
 			ICheckboxEvents_Event events = EventBinding.Bind<ICheckboxEvents_Event>(m_Host);
-			var handlers = new Dictionary<Action<int>, ICheckboxEvents_DestroyEventHandler>();
 			events.Change += (id, on) => m_Received.Add($"change {id} {on}");
-			RaiseAll<ICheckboxEvents>((h, add) => { if (add) events.Destroy += handlers[h] = new ICheckboxEvents_DestroyEventHandler(h); else events.Destroy -= handlers[h]; }, ("Change", new object[] { 3, true }));
+			events.Destroy += First;
+			events.Destroy += Second;
+			RaiseAll<ICheckboxEvents>(() => events.Destroy -= First, ("Change", new object[] { 3, true }));
 			Expect("change 3 True");
 		}
 
@@ -55,10 +57,11 @@ namespace Tests
 		public void ChoiceEvents_HandlersReceiveUntilRemoved()
 		{
 			IChoiceEvents_Event events = EventBinding.Bind<IChoiceEvents_Event>(m_Host);
-			var handlers = new Dictionary<Action<int>, IChoiceEvents_DestroyEventHandler>();
 			events.Change += (id, index) => m_Received.Add($"change {id} {index}");
 			events.DropDown += id => m_Received.Add("dropdown " + id);
-			RaiseAll<IChoiceEvents>((h, add) => { if (add) events.Destroy += handlers[h] = new IChoiceEvents_DestroyEventHandler(h); else events.Destroy -= handlers[h]; }, ("Change", new object[] { 3, 4 }), ("DropDown", new object[] { 5 }));
+			events.Destroy += First;
+			events.Destroy += Second;
+			RaiseAll<IChoiceEvents>(() => events.Destroy -= First, ("Change", new object[] { 3, 4 }), ("DropDown", new object[] { 5 }));
 			Expect("change 3 4", "dropdown 5");
 		}
 
@@ -66,8 +69,9 @@ namespace Tests
 		public void ControlEvents_HandlersReceiveUntilRemoved()
 		{
 			IControlEvents_Event events = EventBinding.Bind<IControlEvents_Event>(m_Host);
-			var handlers = new Dictionary<Action<int>, IControlEvents_DestroyEventHandler>();
-			RaiseAll<InjectControlEvents>((h, add) => { if (add) events.Destroy += handlers[h] = new IControlEvents_DestroyEventHandler(h); else events.Destroy -= handlers[h]; });
+			events.Destroy += First;
+			events.Destroy += Second;
+			RaiseAll<InjectControlEvents>(() => events.Destroy -= First);
 			Expect();
 		}
 
@@ -75,9 +79,10 @@ namespace Tests
 		public void ListEvents_HandlersReceiveUntilRemoved()
 		{
 			IListEvents_Event events = EventBinding.Bind<IListEvents_Event>(m_Host);
-			var handlers = new Dictionary<Action<int>, IListEvents_DestroyEventHandler>();
 			events.Change += (id, x, y) => m_Received.Add($"change {id} {x} {y}");
-			RaiseAll<IListEvents>((h, add) => { if (add) events.Destroy += handlers[h] = new IListEvents_DestroyEventHandler(h); else events.Destroy -= handlers[h]; }, ("Change", new object[] { 3, 4, 5 }));
+			events.Destroy += First;
+			events.Destroy += Second;
+			RaiseAll<IListEvents>(() => events.Destroy -= First, ("Change", new object[] { 3, 4, 5 }));
 			Expect("change 3 4 5");
 		}
 
@@ -85,9 +90,10 @@ namespace Tests
 		public void NotebookEvents_HandlersReceiveUntilRemoved()
 		{
 			INotebookEvents_Event events = EventBinding.Bind<INotebookEvents_Event>(m_Host);
-			var handlers = new Dictionary<Action<int>, INotebookEvents_DestroyEventHandler>();
 			events.Change += (id, page) => m_Received.Add($"change {id} {page}");
-			RaiseAll<INotebookEvents>((h, add) => { if (add) events.Destroy += handlers[h] = new INotebookEvents_DestroyEventHandler(h); else events.Destroy -= handlers[h]; }, ("Change", new object[] { 3, 4 }));
+			events.Destroy += First;
+			events.Destroy += Second;
+			RaiseAll<INotebookEvents>(() => events.Destroy -= First, ("Change", new object[] { 3, 4 }));
 			Expect("change 3 4");
 		}
 
@@ -95,9 +101,10 @@ namespace Tests
 		public void SliderEvents_HandlersReceiveUntilRemoved()
 		{
 			ISliderEvents_Event events = EventBinding.Bind<ISliderEvents_Event>(m_Host);
-			var handlers = new Dictionary<Action<int>, ISliderEvents_DestroyEventHandler>();
 			events.Change += (id, value) => m_Received.Add($"change {id} {value}");
-			RaiseAll<ISliderEvents>((h, add) => { if (add) events.Destroy += handlers[h] = new ISliderEvents_DestroyEventHandler(h); else events.Destroy -= handlers[h]; }, ("Change", new object[] { 3, 40 }));
+			events.Destroy += First;
+			events.Destroy += Second;
+			RaiseAll<ISliderEvents>(() => events.Destroy -= First, ("Change", new object[] { 3, 40 }));
 			Expect("change 3 40");
 		}
 
@@ -105,9 +112,10 @@ namespace Tests
 		public void ScrollerEvents_HandlersReceiveUntilRemoved()
 		{
 			IScrollerEvents_Event events = EventBinding.Bind<IScrollerEvents_Event>(m_Host);
-			var handlers = new Dictionary<Action<int>, IScrollerEvents_DestroyEventHandler>();
 			events.Change += (id, x, y) => m_Received.Add($"change {id} {x} {y}");
-			RaiseAll<IScrollerEvents>((h, add) => { if (add) events.Destroy += handlers[h] = new IScrollerEvents_DestroyEventHandler(h); else events.Destroy -= handlers[h]; }, ("Change", new object[] { 3, 4, 5 }));
+			events.Destroy += First;
+			events.Destroy += Second;
+			RaiseAll<IScrollerEvents>(() => events.Destroy -= First, ("Change", new object[] { 3, 4, 5 }));
 			Expect("change 3 4 5");
 		}
 
@@ -115,11 +123,12 @@ namespace Tests
 		public void EditEvents_HandlersReceiveUntilRemoved()
 		{
 			IEditEvents_Event events = EventBinding.Bind<IEditEvents_Event>(m_Host);
-			var handlers = new Dictionary<Action<int>, IEditEvents_DestroyEventHandler>();
 			events.Begin += id => m_Received.Add("begin " + id);
 			events.Change += (id, text) => m_Received.Add($"change {id} {text}");
 			events.End += (id, success) => m_Received.Add($"end {id} {success}");
-			RaiseAll<IEditEvents>((h, add) => { if (add) events.Destroy += handlers[h] = new IEditEvents_DestroyEventHandler(h); else events.Destroy -= handlers[h]; },
+			events.Destroy += First;
+			events.Destroy += Second;
+			RaiseAll<IEditEvents>(() => events.Destroy -= First,
 				("Begin", new object[] { 3 }), ("Change", new object[] { 3, "text" }), ("End", new object[] { 3, true }));
 			Expect("begin 3", "change 3 text", "end 3 True");
 		}
@@ -128,12 +137,13 @@ namespace Tests
 		public void CommandEvents_HandlersReceiveUntilRemoved()
 		{
 			ICommandEvents_Event events = EventBinding.Bind<ICommandEvents_Event>(m_Host);
-			var handlers = new Dictionary<Action<int>, ICommandEvents_DestroyEventHandler>();
 			events.Hit += id => m_Received.Add("hit " + id);
 			events.Unhit += id => m_Received.Add("unhit " + id);
 			events.Accepted += id => m_Received.Add("accepted " + id);
 			events.Canceled += id => m_Received.Add("canceled " + id);
-			RaiseAll<InjectCommandEvents>((h, add) => { if (add) events.Destroy += handlers[h] = new ICommandEvents_DestroyEventHandler(h); else events.Destroy -= handlers[h]; },
+			events.Destroy += First;
+			events.Destroy += Second;
+			RaiseAll<InjectCommandEvents>(() => events.Destroy -= First,
 				("Hit", new object[] { 3 }), ("Unhit", new object[] { 4 }), ("Accepted", new object[] { 5 }), ("Canceled", new object[] { 6 }));
 			Expect("hit 3", "unhit 4", "accepted 5", "canceled 6");
 		}

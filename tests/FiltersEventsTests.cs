@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 using Decal.Interop.Filters;
 using Decal.Interop.Net;
 using StandInHost;
@@ -14,23 +13,6 @@ namespace Tests
 		private readonly List<string> m_Received = new List<string>();
 		private readonly List<string> m_Expected = new List<string>();
 		private readonly List<object> m_Removed = new List<object>();
-
-		/// <summary>
-		/// Stands for a host object that the events pass along, known by its name.
-		/// </summary>
-		public class Named : DispatchProxy
-		{
-			public string Name;
-			protected override object Invoke(MethodInfo method, object[] args) => throw new NotSupportedException();
-			public override string ToString() => Name;
-		}
-
-		private static T Make<T>(string name)
-		{
-			T made = DispatchProxy.Create<T, Named>();
-			((Named)(object)made).Name = name;
-			return made;
-		}
 
 		private void Log(string name, params object[] args) => m_Received.Add(name + " " + string.Join(" ", args));
 
@@ -58,7 +40,7 @@ namespace Tests
 		public void WorldEvents_HandlersReceiveUntilRemoved()
 		{
 			IWorldEvents_Event events = EventBinding.Bind<IWorldEvents_Event>(m_Host);
-			WorldObject o1 = Make<WorldObject>("o1");
+			WorldObject o1 = Named.Make<WorldObject>("o1");
 			IWorldEvents_CreateObjectEventHandler removed = o => m_Removed.Add(o);
 			events.CreateObject += removed;
 			events.CreateObject += o => Log("CreateObject", o);
@@ -78,9 +60,9 @@ namespace Tests
 
 			Type source = typeof(IWorldEvents);
 			Raise(source, "CreateObject", o1);
-			Raise(source, "ReleaseObject", Make<WorldObject>("o2"));
-			Raise(source, "ChangeObject", Make<WorldObject>("o3"), (WorldChangeType)3);
-			Raise(source, "MoveObject", Make<WorldObject>("o4"));
+			Raise(source, "ReleaseObject", Named.Make<WorldObject>("o2"));
+			Raise(source, "ChangeObject", Named.Make<WorldObject>("o3"), (WorldChangeType)3);
+			Raise(source, "MoveObject", Named.Make<WorldObject>("o4"));
 			Raise(source, "ReleaseDone");
 			Raise(source, "EnterTrade", 1, 2);
 			Raise(source, "EndTrade", 3);
@@ -92,7 +74,7 @@ namespace Tests
 			Raise(source, "FailToCompleteTrade");
 			Raise(source, "ApproachVendor", 11);
 			events.CreateObject -= removed;
-			Raise(source, "CreateObject", Make<WorldObject>("o5"));
+			Raise(source, "CreateObject", Named.Make<WorldObject>("o5"));
 
 			Finish(events, source, o1);
 		}
@@ -133,7 +115,7 @@ namespace Tests
 			Raise(source, "StatusMessage", 4, "status");
 			Raise(source, "Death", "died");
 			Raise(source, "ChangePortalMode", (PlayerPortalType)5);
-			Raise(source, "ChangeEnchantments", (PlayerAddRemoveType)6, Make<Enchantment>("e1"));
+			Raise(source, "ChangeEnchantments", (PlayerAddRemoveType)6, Named.Make<Enchantment>("e1"));
 			Raise(source, "ChangePlayer", (PlayerModifyType)7, 8);
 			Raise(source, "ChangeVital", (PlayerVitalType)9, 10);
 			Raise(source, "ChangeXPS", (PlayerXPType)11, 12);
@@ -155,14 +137,14 @@ namespace Tests
 		public void EchoSink_HandlersReceiveUntilRemoved()
 		{
 			IEchoSink_Event events = EventBinding.Bind<IEchoSink_Event>(m_Host);
-			IMessage m1 = Make<IMessage>("m1");
+			IMessage m1 = Named.Make<IMessage>("m1");
 			IEchoSink_EchoMessageEventHandler removed = m => m_Removed.Add(m);
 			events.EchoMessage += removed;
 			events.EchoMessage += m => Log("EchoMessage", m);
 
 			Raise(typeof(IEchoSink), "EchoMessage", m1);
 			events.EchoMessage -= removed;
-			Raise(typeof(IEchoSink), "EchoMessage", Make<IMessage>("m2"));
+			Raise(typeof(IEchoSink), "EchoMessage", Named.Make<IMessage>("m2"));
 
 			Finish(events, typeof(IEchoSink), m1);
 		}
@@ -171,16 +153,16 @@ namespace Tests
 		public void EchoSink2_HandlersReceiveUntilRemoved()
 		{
 			IEchoSink2_Event events = EventBinding.Bind<IEchoSink2_Event>(m_Host);
-			IMessage2 m1 = Make<IMessage2>("m1");
+			IMessage2 m1 = Named.Make<IMessage2>("m1");
 			IEchoSink2_EchoServerEventHandler removed = m => m_Removed.Add(m);
 			events.EchoServer += removed;
 			events.EchoServer += m => Log("EchoServer", m);
 			events.EchoClient += m => Log("EchoClient", m);
 
 			Raise(typeof(IEchoSink2), "EchoServer", m1);
-			Raise(typeof(IEchoSink2), "EchoClient", Make<IMessage2>("m2"));
+			Raise(typeof(IEchoSink2), "EchoClient", Named.Make<IMessage2>("m2"));
 			events.EchoServer -= removed;
-			Raise(typeof(IEchoSink2), "EchoServer", Make<IMessage2>("m3"));
+			Raise(typeof(IEchoSink2), "EchoServer", Named.Make<IMessage2>("m3"));
 
 			Finish(events, typeof(IEchoSink2), m1);
 		}
@@ -193,9 +175,9 @@ namespace Tests
 			events.Event += removed;
 			events.Event += (id, m) => Log("Event", id, m);
 
-			Raise(typeof(IPrefilterEvents), "Event", 1, Make<IMessage>("m1"));
+			Raise(typeof(IPrefilterEvents), "Event", 1, Named.Make<IMessage>("m1"));
 			events.Event -= removed;
-			Raise(typeof(IPrefilterEvents), "Event", 2, Make<IMessage>("m2"));
+			Raise(typeof(IPrefilterEvents), "Event", 2, Named.Make<IMessage>("m2"));
 
 			Finish(events, typeof(IPrefilterEvents), 1);
 		}

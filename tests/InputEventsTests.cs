@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 using Decal.Interop.Input;
 using StandInHost;
 using Xunit;
@@ -11,23 +10,6 @@ namespace Tests
 	{
 		private readonly ConnectionPointContainer m_Host = new ConnectionPointContainer(typeof(IInputBufferEvents), typeof(IHotkeyEvents), typeof(ITimerEvents), typeof(IWinMsgHookEvents));
 		private readonly List<string> m_Received = new List<string>();
-
-		/// <summary>
-		/// Stands for a host object that the events pass along, known by its name.
-		/// </summary>
-		public class Named : DispatchProxy
-		{
-			public string Name;
-			protected override object Invoke(MethodInfo method, object[] args) => throw new NotSupportedException();
-			public override string ToString() => Name;
-		}
-
-		private static T Make<T>(string name)
-		{
-			T made = DispatchProxy.Create<T, Named>();
-			((Named)(object)made).Name = name;
-			return made;
-		}
 
 		[Fact]
 		public void InputBufferEvents_HandlersReceiveUntilRemoved()
@@ -40,11 +22,11 @@ namespace Tests
 			events.Event += (buffer, id, param) => m_Received.Add($"event {buffer} {id} {param}");
 
 			ConnectionPoint point = m_Host[typeof(IInputBufferEvents)];
-			point.Raise("Begin", Make<InputBuffer>("b1"));
-			point.Raise("End", Make<InputBuffer>("b2"));
-			point.Raise("Event", Make<InputBuffer>("b3"), 7, "param");
+			point.Raise("Begin", Named.Make<InputBuffer>("b1"));
+			point.Raise("End", Named.Make<InputBuffer>("b2"));
+			point.Raise("Event", Named.Make<InputBuffer>("b3"), 7, "param");
 			events.Begin -= first;
-			point.Raise("Begin", Make<InputBuffer>("b4"));
+			point.Raise("Begin", Named.Make<InputBuffer>("b4"));
 
 			Assert.Equal(new[] { "first b1", "second b1", "end b2", "event b3 7 param", "second b4" }, m_Received);
 			((IDisposable)events).Dispose();
@@ -60,9 +42,9 @@ namespace Tests
 			events.Hotkey += source => m_Received.Add("second " + source);
 
 			ConnectionPoint point = m_Host[typeof(IHotkeyEvents)];
-			point.Raise("Hotkey", Make<Hotkey>("k1"));
+			point.Raise("Hotkey", Named.Make<Hotkey>("k1"));
 			events.Hotkey -= first;
-			point.Raise("Hotkey", Make<Hotkey>("k2"));
+			point.Raise("Hotkey", Named.Make<Hotkey>("k2"));
 
 			Assert.Equal(new[] { "first k1", "second k1", "second k2" }, m_Received);
 			((IDisposable)events).Dispose();
@@ -78,9 +60,9 @@ namespace Tests
 			events.Timeout += source => m_Received.Add("second " + source);
 
 			ConnectionPoint point = m_Host[typeof(ITimerEvents)];
-			point.Raise("Timeout", Make<Timer>("t1"));
+			point.Raise("Timeout", Named.Make<Timer>("t1"));
 			events.Timeout -= first;
-			point.Raise("Timeout", Make<Timer>("t2"));
+			point.Raise("Timeout", Named.Make<Timer>("t2"));
 
 			Assert.Equal(new[] { "first t1", "second t1", "second t2" }, m_Received);
 			((IDisposable)events).Dispose();
@@ -96,9 +78,9 @@ namespace Tests
 			events.Message += (hook, message) => m_Received.Add($"second {hook} {message}");
 
 			ConnectionPoint point = m_Host[typeof(IWinMsgHookEvents)];
-			point.Raise("Message", Make<WinMsgHook>("h1"), Make<WndMsg>("m1"));
+			point.Raise("Message", Named.Make<WinMsgHook>("h1"), Named.Make<WndMsg>("m1"));
 			events.Message -= first;
-			point.Raise("Message", Make<WinMsgHook>("h2"), Make<WndMsg>("m2"));
+			point.Raise("Message", Named.Make<WinMsgHook>("h2"), Named.Make<WndMsg>("m2"));
 
 			Assert.Equal(new[] { "first h1 m1", "second h1 m1", "second h2 m2" }, m_Received);
 			((IDisposable)events).Dispose();
