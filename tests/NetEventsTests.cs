@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
 using Decal.Interop.Net;
 using StandInHost;
 using Xunit;
@@ -26,6 +28,17 @@ namespace Tests
 
 			Assert.Equal(new[] { "first begin", "second begin", "end 200 ok", "second begin" }, received);
 			Assert.Equal(2, point.Cookies.Count);
+		}
+
+		/// <summary>
+		/// A ComImport interface takes its vtable slots in declaration order, so IMessage2 must repeat
+		/// IMessage's members in IMessage's order and add Begin after them.
+		/// </summary>
+		[Fact]
+		public void Message2_DeclaresMessageSlotsThenBegin()
+		{
+			Func<Type, string[]> slots = t => t.GetMethods().OrderBy(m => m.MetadataToken).Select(m => m.Name).ToArray();
+			Assert.Equal(slots(typeof(IMessage)).Append("get_Begin"), slots(typeof(IMessage2)));
 		}
 	}
 }

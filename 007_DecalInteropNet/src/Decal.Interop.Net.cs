@@ -141,19 +141,6 @@ namespace Decal.Interop.Net
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;
         }
-
-        /// <summary>
-        /// New DispId range 0x6003xxxx for members added by this version. Returns a root iterator
-        /// for reading the message field by field.
-        /// </summary>
-        [DispId(0x60030000)]
-        MessageRoot Begin
-        {
-            [DispId(0x60030000)]
-            [MethodImpl(MethodImplOptions.InternalCall)]
-            [return: MarshalAs(UnmanagedType.Interface)]
-            get;
-        }
         #endregion
         #region Interface Methods
         /// <summary>
@@ -181,6 +168,19 @@ namespace Decal.Interop.Net
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
         new string get_FieldName(int Index);
+
+        /// <summary>
+        /// New DispId range 0x6003xxxx for members added by this version. Returns a root iterator
+        /// for reading the message field by field.
+        /// </summary>
+        [DispId(0x60030000)]
+        MessageRoot Begin
+        {
+            [DispId(0x60030000)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
         #endregion
     }
     #endregion
