@@ -48,7 +48,7 @@ namespace Decal.Interop.Core
 			// FindConnectionPoint raises an exception if no connection point matches this
 			// identifier. The caller's finally block still releases the lock.
 			m_ConnectionPointContainer.FindConnectionPoint(ref guid, out connectionPoint);
-			m_ConnectionPoint = (IConnectionPoint)connectionPoint;
+			m_ConnectionPoint = connectionPoint;
 			m_aEventSinkHelpers = new ArrayList();
 		}
 

@@ -29,7 +29,7 @@ namespace Decal.Interop.Core
 			// used for the hook events.
 			Guid guid = new Guid(new byte[] { 38, 245, 98, 163, 3, 130, 119, 74, 158, 55, 54, 17, 48, 146, 77, 40 });
 			m_ConnectionPointContainer.FindConnectionPoint(ref guid, out connectionPoint);
-			m_ConnectionPoint = (IConnectionPoint)connectionPoint;
+			m_ConnectionPoint = connectionPoint;
 			m_aEventSinkHelpers = new ArrayList();
 		}
 
