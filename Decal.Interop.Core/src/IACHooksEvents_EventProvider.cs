@@ -805,9 +805,9 @@ namespace Decal.Interop.Core
 		/// The passed object must implement IConnectionPointContainer, or the cast throws. No
 		/// connection opens until the first handler is added.
 		/// </summary>
-		public IACHooksEvents_EventProvider(object RCWFromComputerObject)
+		public IACHooksEvents_EventProvider(object RCWFromComObject)
 		{
-			m_ConnectionPointContainer = (IConnectionPointContainer)RCWFromComputerObject;
+			m_ConnectionPointContainer = (IConnectionPointContainer)RCWFromComObject;
 		}
 
 		/// <summary>

@@ -180,9 +180,9 @@ namespace Decal.Interop.Core
 		/// <summary>
 		/// The cast fails at once if the object cannot supply connection points.
 		/// </summary>
-		public IDecalEvents_EventProvider(object RCWFromComputerObject)
+		public IDecalEvents_EventProvider(object RCWFromComObject)
 		{
-			m_ConnectionPointContainer = (IConnectionPointContainer)RCWFromComputerObject;
+			m_ConnectionPointContainer = (IConnectionPointContainer)RCWFromComObject;
 		}
 
 		/// <summary>
