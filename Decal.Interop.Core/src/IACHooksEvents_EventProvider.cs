@@ -102,9 +102,8 @@ namespace Decal.Interop.Core
 						if (m_aEventSinkHelpers != null)
 						{
 							int count = m_aEventSinkHelpers.Count;
-							int first = 0;
 							int last = count - 1;
-							int index = first;
+							int index = 0;
 							// Linear scan from the front. The loop ends at the first match or when
 							// the index passes last, so each call removes at most one helper.
 							while (true)
@@ -190,9 +189,8 @@ namespace Decal.Interop.Core
 						if (m_aEventSinkHelpers != null)
 						{
 							int count = m_aEventSinkHelpers.Count;
-							int first = 0;
 							int last = count - 1;
-							int index = first;
+							int index = 0;
 							while (true)
 							{
 								if (index <= last)
@@ -265,9 +263,8 @@ namespace Decal.Interop.Core
 						if (m_aEventSinkHelpers != null)
 						{
 							int count = m_aEventSinkHelpers.Count;
-							int first = 0;
 							int last = count - 1;
-							int index = first;
+							int index = 0;
 							while (true)
 							{
 								if (index <= last)
@@ -336,9 +333,8 @@ namespace Decal.Interop.Core
 						if (m_aEventSinkHelpers != null)
 						{
 							int count = m_aEventSinkHelpers.Count;
-							int first = 0;
 							int last = count - 1;
-							int index = first;
+							int index = 0;
 							while (true)
 							{
 								if (index <= last)
@@ -408,9 +404,8 @@ namespace Decal.Interop.Core
 						if (m_aEventSinkHelpers != null)
 						{
 							int count = m_aEventSinkHelpers.Count;
-							int first = 0;
 							int last = count - 1;
-							int index = first;
+							int index = 0;
 							while (true)
 							{
 								if (index <= last)
@@ -481,9 +476,8 @@ namespace Decal.Interop.Core
 						if (m_aEventSinkHelpers != null)
 						{
 							int count = m_aEventSinkHelpers.Count;
-							int first = 0;
 							int last = count - 1;
-							int index = first;
+							int index = 0;
 							while (true)
 							{
 								if (index <= last)
@@ -552,9 +546,8 @@ namespace Decal.Interop.Core
 						if (m_aEventSinkHelpers != null)
 						{
 							int count = m_aEventSinkHelpers.Count;
-							int first = 0;
 							int last = count - 1;
-							int index = first;
+							int index = 0;
 							while (true)
 							{
 								if (index <= last)
@@ -625,9 +618,8 @@ namespace Decal.Interop.Core
 						if (m_aEventSinkHelpers != null)
 						{
 							int count = m_aEventSinkHelpers.Count;
-							int first = 0;
 							int last = count - 1;
-							int index = first;
+							int index = 0;
 							while (true)
 							{
 								if (index <= last)
@@ -695,9 +687,8 @@ namespace Decal.Interop.Core
 						if (m_aEventSinkHelpers != null)
 						{
 							int count = m_aEventSinkHelpers.Count;
-							int first = 0;
 							int last = count - 1;
-							int index = first;
+							int index = 0;
 							while (true)
 							{
 								if (index <= last)
@@ -765,9 +756,8 @@ namespace Decal.Interop.Core
 						if (m_aEventSinkHelpers != null)
 						{
 							int count = m_aEventSinkHelpers.Count;
-							int first = 0;
 							int last = count - 1;
-							int index = first;
+							int index = 0;
 							while (true)
 							{
 								if (index <= last)

@@ -68,9 +68,8 @@ namespace Decal.Interop.Core
 						if (m_aEventSinkHelpers != null)
 						{
 							int count = m_aEventSinkHelpers.Count;
-							int first = 0;
 							int last = count - 1;
-							int index = first;
+							int index = 0;
 							while (true)
 							{
 								if (index <= last)
@@ -139,9 +138,8 @@ namespace Decal.Interop.Core
 						if (m_aEventSinkHelpers != null)
 						{
 							int count = m_aEventSinkHelpers.Count;
-							int first = 0;
 							int last = count - 1;
-							int index = first;
+							int index = 0;
 							while (true)
 							{
 								if (index <= last)
