@@ -40,7 +40,7 @@ namespace Decal.Interop.Filters
             // A failing HRESULT surfaces as an exception here. The connection point and list then
             // stay null, and the next add_ retries Init.
             m_ConnectionPointContainer.FindConnectionPoint(ref def, out pTempConnectionPoint);
-            m_ConnectionPoint = (IConnectionPoint)pTempConnectionPoint;
+            m_ConnectionPoint = pTempConnectionPoint;
             // The list is created only after the lookup succeeds, which keeps the two fields null
             // or set together.
             m_aEventSinkHelpers = new System.Collections.ArrayList();

@@ -38,7 +38,7 @@ namespace Decal.Interop.Filters
             // A failed lookup surfaces as an exception through interop. m_ConnectionPoint then
             // stays null and no list is created, so the next add tries Init again.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppcp);
-            this.m_ConnectionPoint = (IConnectionPoint) ppcp;
+            this.m_ConnectionPoint = ppcp;
             // Init builds a fresh list every time it runs. The previous list was set to null when
             // its last helper was removed, so no old helpers carry over.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();

@@ -18,8 +18,8 @@ namespace Decal.Interop.Filters
 		{
 			System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
 			Guid IID_IPrefilterEvents = new Guid(new byte[] { 141, 116, 124, 166, 39, 36, 19, 74, 161, 20, 122, 204, 29, 76, 148, 51 });
-			((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_ConnectionPointContainer).FindConnectionPoint(ref IID_IPrefilterEvents, out pCP);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pCP;
+			m_ConnectionPointContainer.FindConnectionPoint(ref IID_IPrefilterEvents, out pCP);
+			m_ConnectionPoint = pCP;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 
@@ -42,10 +42,10 @@ namespace Decal.Interop.Filters
 					// The cookie returned by Advise is kept on the helper because Unadvise needs
 					// it to detach exactly this helper.
 					int cookie = -1;
-					((System.Runtime.InteropServices.ComTypes.IConnectionPoint)m_ConnectionPoint).Advise((object)eventSinkHelper, out cookie);
+					m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
 					eventSinkHelper.m_dwCookie = cookie;
 					eventSinkHelper.m_EventDelegate = value;
-					m_aEventSinkHelpers.Add((object)eventSinkHelper);
+					m_aEventSinkHelpers.Add(eventSinkHelper);
 				}
 				finally
 				{
@@ -73,7 +73,7 @@ namespace Decal.Interop.Filters
 								if (eventSinkHelper.m_EventDelegate != null && eventSinkHelper.m_EventDelegate.Equals(value))
 								{
 									this.m_aEventSinkHelpers.RemoveAt(i);
-									((System.Runtime.InteropServices.ComTypes.IConnectionPoint)this.m_ConnectionPoint).Unadvise(eventSinkHelper.m_dwCookie);
+									this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
 									// cnt is the count before RemoveAt, so a value above 1 means
 									// other helpers are still advised and the connection point
 									// must stay open.
@@ -84,7 +84,7 @@ namespace Decal.Interop.Filters
 									// This was the last helper: the COM reference is released and
 									// both fields are nulled, so the next add runs Init again and
 									// a later remove finds no list and does nothing.
-									System.Runtime.InteropServices.Marshal.ReleaseComObject((object)this.m_ConnectionPoint);
+									System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
 									this.m_ConnectionPoint = null;
 									this.m_aEventSinkHelpers = null;
 									break;
@@ -126,7 +126,7 @@ namespace Decal.Interop.Filters
 						IPrefilterEvents_SinkHelper eventSinkHelper = (IPrefilterEvents_SinkHelper)m_aEventSinkHelpers[i];
 						m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
 					}
-					System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
 				}
 			}
 			catch (Exception)
@@ -157,8 +157,8 @@ namespace Decal.Interop.Filters
 		{
 			System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
 			Guid IID_IEchoSink2 = new Guid(new byte[] { 133, 204, 155, 108, 208, 186, 6, 71, 156, 197, 212, 145, 228, 63, 129, 196 });
-			((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_ConnectionPointContainer).FindConnectionPoint(ref IID_IEchoSink2, out pCP);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pCP;
+			m_ConnectionPointContainer.FindConnectionPoint(ref IID_IEchoSink2, out pCP);
+			m_ConnectionPoint = pCP;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 
@@ -175,10 +175,10 @@ namespace Decal.Interop.Filters
 					}
 					IEchoSink2_SinkHelper eventSinkHelper = new IEchoSink2_SinkHelper();
 					int cookie = -1;
-					((System.Runtime.InteropServices.ComTypes.IConnectionPoint)m_ConnectionPoint).Advise((object)eventSinkHelper, out cookie);
+					m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
 					eventSinkHelper.m_dwCookie = cookie;
 					eventSinkHelper.m_EchoServerDelegate = value;
-					m_aEventSinkHelpers.Add((object)eventSinkHelper);
+					m_aEventSinkHelpers.Add(eventSinkHelper);
 				}
 				finally
 				{
@@ -207,12 +207,12 @@ namespace Decal.Interop.Filters
 								if (eventSinkHelper.m_EchoServerDelegate != null && eventSinkHelper.m_EchoServerDelegate.Equals(value))
 								{
 									this.m_aEventSinkHelpers.RemoveAt(i);
-									((System.Runtime.InteropServices.ComTypes.IConnectionPoint)this.m_ConnectionPoint).Unadvise(eventSinkHelper.m_dwCookie);
+									this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
 									if (cnt > 1)
 									{
 										break;
 									}
-									System.Runtime.InteropServices.Marshal.ReleaseComObject((object)this.m_ConnectionPoint);
+									System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
 									this.m_ConnectionPoint = null;
 									this.m_aEventSinkHelpers = null;
 									break;
@@ -243,10 +243,10 @@ namespace Decal.Interop.Filters
 					}
 					IEchoSink2_SinkHelper eventSinkHelper = new IEchoSink2_SinkHelper();
 					int cookie = -1;
-					((System.Runtime.InteropServices.ComTypes.IConnectionPoint)m_ConnectionPoint).Advise((object)eventSinkHelper, out cookie);
+					m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
 					eventSinkHelper.m_dwCookie = cookie;
 					eventSinkHelper.m_EchoClientDelegate = value;
-					m_aEventSinkHelpers.Add((object)eventSinkHelper);
+					m_aEventSinkHelpers.Add(eventSinkHelper);
 				}
 				finally
 				{
@@ -272,12 +272,12 @@ namespace Decal.Interop.Filters
 								if (eventSinkHelper.m_EchoClientDelegate != null && eventSinkHelper.m_EchoClientDelegate.Equals(value))
 								{
 									this.m_aEventSinkHelpers.RemoveAt(i);
-									((System.Runtime.InteropServices.ComTypes.IConnectionPoint)this.m_ConnectionPoint).Unadvise(eventSinkHelper.m_dwCookie);
+									this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
 									if (cnt > 1)
 									{
 										break;
 									}
-									System.Runtime.InteropServices.Marshal.ReleaseComObject((object)this.m_ConnectionPoint);
+									System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
 									this.m_ConnectionPoint = null;
 									this.m_aEventSinkHelpers = null;
 									break;
@@ -317,7 +317,7 @@ namespace Decal.Interop.Filters
 						IEchoSink2_SinkHelper eventSinkHelper = (IEchoSink2_SinkHelper)m_aEventSinkHelpers[i];
 						m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
 					}
-					System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
 				}
 			}
 			catch (Exception)
