@@ -58,8 +58,8 @@ namespace Decal.Interop.Filters
         {
             IConnectionPoint pTempConnectionPoint = null;
             // Must match the interface IEchoSink_SinkHelper implements.
-            Guid def = new Guid(new byte[] { 0x19, 0x3f, 0x6b, 0x23, 0x40, 0x8f, 0x2b, 0x49, 0xa4, 0x62, 0x0e, 0xb4, 0x44, 0x7a, 0x62, 0x96 });
-            m_ConnectionPointContainer.FindConnectionPoint(ref def, out pTempConnectionPoint);
+            Guid IID_IEchoSink = new Guid(new byte[] { 0x19, 0x3f, 0x6b, 0x23, 0x40, 0x8f, 0x2b, 0x49, 0xa4, 0x62, 0x0e, 0xb4, 0x44, 0x7a, 0x62, 0x96 });
+            m_ConnectionPointContainer.FindConnectionPoint(ref IID_IEchoSink, out pTempConnectionPoint);
             m_ConnectionPoint = pTempConnectionPoint;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }

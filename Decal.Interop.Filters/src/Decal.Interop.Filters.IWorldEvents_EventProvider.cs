@@ -36,10 +36,10 @@ namespace Decal.Interop.Filters
             IConnectionPoint pTempConnectionPoint = null;
             // Identifies the outgoing interface this provider connects to. It must match the
             // interface the sink helpers implement.
-            Guid def = new Guid(new byte[] { 0xf1, 0x99, 0x5f, 0x17, 0x37, 0xb9, 0xc5, 0x47, 0x84, 0x6e, 0xca, 0xcb, 0xb9, 0x86, 0xaf, 0xd9 });
+            Guid IID_IWorldEvents = new Guid(new byte[] { 0xf1, 0x99, 0x5f, 0x17, 0x37, 0xb9, 0xc5, 0x47, 0x84, 0x6e, 0xca, 0xcb, 0xb9, 0x86, 0xaf, 0xd9 });
             // A failing HRESULT surfaces as an exception here. The connection point and list then
             // stay null, and the next add_ retries Init.
-            m_ConnectionPointContainer.FindConnectionPoint(ref def, out pTempConnectionPoint);
+            m_ConnectionPointContainer.FindConnectionPoint(ref IID_IWorldEvents, out pTempConnectionPoint);
             m_ConnectionPoint = pTempConnectionPoint;
             // The list is created only after the lookup succeeds, which keeps the two fields null
             // or set together.
