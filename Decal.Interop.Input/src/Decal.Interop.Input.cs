@@ -111,7 +111,7 @@ namespace Decal.Interop.Input
 			// FindConnectionPoint is declared without PreserveSig, so a failing HRESULT from the
 			// container surfaces as an exception and leaves m_ConnectionPoint null.
 			m_ConnectionPointContainer.FindConnectionPoint(ref pointGuid, out connectionPoint);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) connectionPoint;
+			m_ConnectionPoint = connectionPoint;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 		/// <summary>
@@ -425,7 +425,7 @@ namespace Decal.Interop.Input
 			System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
 			System.Guid pointGuid = new System.Guid(new byte[] { 130, 235, 234, 21, 200, 110, 9, 74, 143, 163, 45, 105, 27, 187, 115, 47 });
 			m_ConnectionPointContainer.FindConnectionPoint(ref pointGuid, out connectionPoint);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) connectionPoint;
+			m_ConnectionPoint = connectionPoint;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 		/// <summary>
@@ -881,7 +881,7 @@ namespace Decal.Interop.Input
 			System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
 			System.Guid pointGuid = new System.Guid(new byte[] { 16, 80, 242, 187, 254, 80, 152, 67, 187, 120, 191, 139, 157, 57, 41, 21 });
 			m_ConnectionPointContainer.FindConnectionPoint(ref pointGuid, out connectionPoint);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) connectionPoint;
+			m_ConnectionPoint = connectionPoint;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 		/// <summary>
@@ -1030,7 +1030,7 @@ namespace Decal.Interop.Input
 			System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
 			System.Guid pointGuid = new System.Guid(new byte[] { 232, 46, 62, 126, 6, 30, 253, 76, 135, 217, 228, 174, 171, 76, 254, 49 });
 			m_ConnectionPointContainer.FindConnectionPoint(ref pointGuid, out connectionPoint);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) connectionPoint;
+			m_ConnectionPoint = connectionPoint;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 		/// <summary>
