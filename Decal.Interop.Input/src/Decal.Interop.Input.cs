@@ -157,7 +157,7 @@ namespace Decal.Interop.Input
 							// Delegate Equals compares target and method, so a new delegate built
 							// from the same method on the same object still matches the stored
 							// one.
-							if (!(sinkHelper.m_BeginDelegate == null) && (sinkHelper.m_BeginDelegate.Equals(handler) ? 255 : 0) != 0)
+							if (!(sinkHelper.m_BeginDelegate == null) && sinkHelper.m_BeginDelegate.Equals(handler))
 							{
 								// The entry is taken out of the list before Unadvise, and the
 								// break right after keeps the now-shifted indices from being read
@@ -220,7 +220,7 @@ namespace Decal.Interop.Input
 					{
 						do {
 							Decal.Interop.Input.IInputBufferEvents_SinkHelper sinkHelper = (Decal.Interop.Input.IInputBufferEvents_SinkHelper) m_aEventSinkHelpers[index];
-							if (!(sinkHelper.m_EndDelegate == null) && (sinkHelper.m_EndDelegate.Equals(handler) ? 255 : 0) != 0)
+							if (!(sinkHelper.m_EndDelegate == null) && sinkHelper.m_EndDelegate.Equals(handler))
 							{
 								m_aEventSinkHelpers.RemoveAt(index);
 								m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -272,7 +272,7 @@ namespace Decal.Interop.Input
 					{
 						do {
 							Decal.Interop.Input.IInputBufferEvents_SinkHelper sinkHelper = (Decal.Interop.Input.IInputBufferEvents_SinkHelper) m_aEventSinkHelpers[index];
-							if (!(sinkHelper.m_EventDelegate == null) && (sinkHelper.m_EventDelegate.Equals(handler) ? 255 : 0) != 0)
+							if (!(sinkHelper.m_EventDelegate == null) && sinkHelper.m_EventDelegate.Equals(handler))
 							{
 								m_aEventSinkHelpers.RemoveAt(index);
 								m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -462,7 +462,7 @@ namespace Decal.Interop.Input
 					{
 						do {
 							Decal.Interop.Input.IHotkeyEvents_SinkHelper sinkHelper = (Decal.Interop.Input.IHotkeyEvents_SinkHelper) m_aEventSinkHelpers[index];
-							if (!(sinkHelper.m_HotkeyDelegate == null) && (sinkHelper.m_HotkeyDelegate.Equals(handler) ? 255 : 0) != 0)
+							if (!(sinkHelper.m_HotkeyDelegate == null) && sinkHelper.m_HotkeyDelegate.Equals(handler))
 							{
 								m_aEventSinkHelpers.RemoveAt(index);
 								m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -918,7 +918,7 @@ namespace Decal.Interop.Input
 					{
 						do {
 							Decal.Interop.Input.ITimerEvents_SinkHelper sinkHelper = (Decal.Interop.Input.ITimerEvents_SinkHelper) m_aEventSinkHelpers[index];
-							if (!(sinkHelper.m_TimeoutDelegate == null) && (sinkHelper.m_TimeoutDelegate.Equals(handler) ? 255 : 0) != 0)
+							if (!(sinkHelper.m_TimeoutDelegate == null) && sinkHelper.m_TimeoutDelegate.Equals(handler))
 							{
 								m_aEventSinkHelpers.RemoveAt(index);
 								m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -1067,7 +1067,7 @@ namespace Decal.Interop.Input
 					{
 						do {
 							Decal.Interop.Input.IWinMsgHookEvents_SinkHelper sinkHelper = (Decal.Interop.Input.IWinMsgHookEvents_SinkHelper) m_aEventSinkHelpers[index];
-							if (!(sinkHelper.m_MessageDelegate == null) && (sinkHelper.m_MessageDelegate.Equals(handler) ? 255 : 0) != 0)
+							if (!(sinkHelper.m_MessageDelegate == null) && sinkHelper.m_MessageDelegate.Equals(handler))
 							{
 								m_aEventSinkHelpers.RemoveAt(index);
 								m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
