@@ -41,30 +41,30 @@ namespace Decal.Interop.Filters
 			this.m_ChangeOptionDelegate = null;
 		}
 
-		public void Login(int a)
+		public void Login(int Character)
 		{
 			// Every callback below follows the same check-then-invoke pattern. An exception thrown
 			// by the handler is not caught here, so it passes back through interop and the COM
 			// caller receives a failure result.
 			if (this.m_LoginDelegate != null)
 			{
-				this.m_LoginDelegate(a);
+				this.m_LoginDelegate(Character);
 			}
 		}
 
-		public void Spellbook_Add(int a)
+		public void Spellbook_Add(int SpellAdded)
 		{
 			if (this.m_Spellbook_AddDelegate != null)
 			{
-				this.m_Spellbook_AddDelegate(a);
+				this.m_Spellbook_AddDelegate(SpellAdded);
 			}
 		}
 
-		public void Spellbook_Delete(int a)
+		public void Spellbook_Delete(int SpellDeleted)
 		{
 			if (this.m_Spellbook_DeleteDelegate != null)
 			{
-				this.m_Spellbook_DeleteDelegate(a);
+				this.m_Spellbook_DeleteDelegate(SpellDeleted);
 			}
 		}
 
@@ -84,123 +84,123 @@ namespace Decal.Interop.Filters
 			}
 		}
 
-		public void StatusMessage(int a, string b)
+		public void StatusMessage(int lType, string bstrText)
 		{
 			if (this.m_StatusMessageDelegate != null)
 			{
-				this.m_StatusMessageDelegate(a, b);
+				this.m_StatusMessageDelegate(lType, bstrText);
 			}
 		}
 
-		public void Death(string a)
+		public void Death(string bstrText)
 		{
 			if (this.m_DeathDelegate != null)
 			{
-				this.m_DeathDelegate(a);
+				this.m_DeathDelegate(bstrText);
 			}
 		}
 
-		public void ChangePortalMode(PlayerPortalType a)
+		public void ChangePortalMode(PlayerPortalType Change)
 		{
 			if (this.m_ChangePortalModeDelegate != null)
 			{
-				this.m_ChangePortalModeDelegate(a);
+				this.m_ChangePortalModeDelegate(Change);
 			}
 		}
 
-		public void ChangeEnchantments(PlayerAddRemoveType a, Enchantment b)
+		public void ChangeEnchantments(PlayerAddRemoveType Change, Enchantment Enchantment)
 		{
 			if (this.m_ChangeEnchantmentsDelegate != null)
 			{
-				this.m_ChangeEnchantmentsDelegate(a, b);
+				this.m_ChangeEnchantmentsDelegate(Change, Enchantment);
 			}
 		}
 
-		public void ChangePlayer(PlayerModifyType a, int b)
+		public void ChangePlayer(PlayerModifyType Change, int StatID)
 		{
 			if (this.m_ChangePlayerDelegate != null)
 			{
-				this.m_ChangePlayerDelegate(a, b);
+				this.m_ChangePlayerDelegate(Change, StatID);
 			}
 		}
 
-		public void ChangeVital(PlayerVitalType a, int b)
+		public void ChangeVital(PlayerVitalType Change, int Amount)
 		{
 			if (this.m_ChangeVitalDelegate != null)
 			{
-				this.m_ChangeVitalDelegate(a, b);
+				this.m_ChangeVitalDelegate(Change, Amount);
 			}
 		}
 
-		public void ChangeXPS(PlayerXPType a, int b)
+		public void ChangeXPS(PlayerXPType Change, int Amount)
 		{
 			if (this.m_ChangeXPSDelegate != null)
 			{
-				this.m_ChangeXPSDelegate(a, b);
+				this.m_ChangeXPSDelegate(Change, Amount);
 			}
 		}
 
-		public void ChangeFellowship(PlayerFellowshipType a, int b)
+		public void ChangeFellowship(PlayerFellowshipType Change, int Character)
 		{
 			if (this.m_ChangeFellowshipDelegate != null)
 			{
-				this.m_ChangeFellowshipDelegate(a, b);
+				this.m_ChangeFellowshipDelegate(Change, Character);
 			}
 		}
 
-		public void Logoff(PlayerLogoffType a)
+		public void Logoff(PlayerLogoffType Type)
 		{
 			if (this.m_LogoffDelegate != null)
 			{
-				this.m_LogoffDelegate(a);
+				this.m_LogoffDelegate(Type);
 			}
 		}
 
-		public void CastSpell(PlayerCastType a, int b, int c)
+		public void CastSpell(PlayerCastType Type, int SpellID, int TargetID)
 		{
 			if (this.m_CastSpellDelegate != null)
 			{
-				this.m_CastSpellDelegate(a, b, c);
+				this.m_CastSpellDelegate(Type, SpellID, TargetID);
 			}
 		}
 
-		public void ChangeShortcut(PlayerAddRemoveType a, int b, int c)
+		public void ChangeShortcut(PlayerAddRemoveType Change, int Slot, int ObjectID)
 		{
 			if (this.m_ChangeShortcutDelegate != null)
 			{
-				this.m_ChangeShortcutDelegate(a, b, c);
+				this.m_ChangeShortcutDelegate(Change, Slot, ObjectID);
 			}
 		}
 
-		public void ChangeSpellbar(PlayerAddRemoveType a, int b, int c, int d)
+		public void ChangeSpellbar(PlayerAddRemoveType Change, int Tab, int Slot, int SpellID)
 		{
 			if (this.m_ChangeSpellbarDelegate != null)
 			{
-				this.m_ChangeSpellbarDelegate(a, b, c, d);
+				this.m_ChangeSpellbarDelegate(Change, Tab, Slot, SpellID);
 			}
 		}
 
-		public void ChangeSettings(int a)
+		public void ChangeSettings(int Settings)
 		{
 			if (this.m_ChangeSettingsDelegate != null)
 			{
-				this.m_ChangeSettingsDelegate(a);
+				this.m_ChangeSettingsDelegate(Settings);
 			}
 		}
 
-		public void ChangeSettingFlags(int a)
+		public void ChangeSettingFlags(int Settings)
 		{
 			if (this.m_ChangeSettingFlagsDelegate != null)
 			{
-				this.m_ChangeSettingFlagsDelegate(a);
+				this.m_ChangeSettingFlagsDelegate(Settings);
 			}
 		}
 
-		public void ChangeOption(int a, int b)
+		public void ChangeOption(int key, int value)
 		{
 			if (this.m_ChangeOptionDelegate != null)
 			{
-				this.m_ChangeOptionDelegate(a, b);
+				this.m_ChangeOptionDelegate(key, value);
 			}
 		}
 

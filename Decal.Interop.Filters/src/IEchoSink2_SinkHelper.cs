@@ -15,19 +15,19 @@ public sealed class IEchoSink2_SinkHelper : IEchoSink2
     /// <summary>
     /// With no handler attached the echo is ignored.
     /// </summary>
-    public void EchoServer(Decal.Interop.Net.IMessage2 a)
+    public void EchoServer(Decal.Interop.Net.IMessage2 pMsg)
     {
         if(m_EchoServerDelegate != null)
         {
-            m_EchoServerDelegate(a);
+            m_EchoServerDelegate(pMsg);
             return;
         }
     }
-    public void EchoClient(Decal.Interop.Net.IMessage2 a)
+    public void EchoClient(Decal.Interop.Net.IMessage2 pMsg)
     {
         if(m_EchoClientDelegate != null)
         {
-            m_EchoClientDelegate(a);
+            m_EchoClientDelegate(pMsg);
             return;
         }
     }

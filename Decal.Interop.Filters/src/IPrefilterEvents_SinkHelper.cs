@@ -11,11 +11,11 @@ public sealed class IPrefilterEvents_SinkHelper : IPrefilterEvents
     /// With no handler attached the message is dropped silently. An exception thrown by the handler
     /// goes back to the COM caller.
     /// </summary>
-    public void Event(int a, Decal.Interop.Net.IMessage b)
+    public void Event(int ID, Decal.Interop.Net.IMessage Message)
     {
         if(m_EventDelegate != null)
         {
-            m_EventDelegate(a, b);
+            m_EventDelegate(ID, Message);
             return;
         }
     }

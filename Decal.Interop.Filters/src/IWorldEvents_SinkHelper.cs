@@ -31,40 +31,40 @@ public sealed class IWorldEvents_SinkHelper : IWorldEvents
     /// Every callback here follows one rule: a null delegate means the notice is dropped and
     /// nothing is reported back.
     /// </summary>
-    public void CreateObject(WorldObject a)
+    public void CreateObject(WorldObject pObject)
     {
         if(m_CreateObjectDelegate != null)
         {
             // A multicast delegate runs its handlers in the order they were attached. If one
             // throws, the later ones are skipped and the exception reaches the COM caller.
-            m_CreateObjectDelegate(a);
+            m_CreateObjectDelegate(pObject);
             return;
         }
     }
-    public void ReleaseObject(WorldObject a)
+    public void ReleaseObject(WorldObject pObject)
     {
         if(m_ReleaseObjectDelegate != null)
         {
-            m_ReleaseObjectDelegate(a);
+            m_ReleaseObjectDelegate(pObject);
             return;
         }
     }
     /// <summary>
     /// The change kind is passed through as received, so one handler covers every WorldChangeType.
     /// </summary>
-    public void ChangeObject(WorldObject a, WorldChangeType b)
+    public void ChangeObject(WorldObject pObject, WorldChangeType Change)
     {
         if(m_ChangeObjectDelegate != null)
         {
-            m_ChangeObjectDelegate(a, b);
+            m_ChangeObjectDelegate(pObject, Change);
             return;
         }
     }
-    public void MoveObject(WorldObject a)
+    public void MoveObject(WorldObject pObject)
     {
         if(m_MoveObjectDelegate != null)
         {
-            m_MoveObjectDelegate(a);
+            m_MoveObjectDelegate(pObject);
             return;
         }
     }
@@ -79,59 +79,59 @@ public sealed class IWorldEvents_SinkHelper : IWorldEvents
             return;
         }
     }
-    public void EnterTrade(int a, int b)
+    public void EnterTrade(int ID1, int ID2)
     {
         if(m_EnterTradeDelegate != null)
         {
-            m_EnterTradeDelegate(a, b);
+            m_EnterTradeDelegate(ID1, ID2);
             return;
         }
     }
-    public void EndTrade(int a)
+    public void EndTrade(int ID)
     {
         if(m_EndTradeDelegate != null)
         {
-            m_EndTradeDelegate(a);
+            m_EndTradeDelegate(ID);
             return;
         }
     }
-    public void AddTradeItem(int a, int b)
+    public void AddTradeItem(int ID1, int ID2)
     {
         if(m_AddTradeItemDelegate != null)
         {
-            m_AddTradeItemDelegate(a, b);
+            m_AddTradeItemDelegate(ID1, ID2);
             return;
         }
     }
-    public void AcceptTrade(int a)
+    public void AcceptTrade(int ID)
     {
         if(m_AcceptTradeDelegate != null)
         {
-            m_AcceptTradeDelegate(a);
+            m_AcceptTradeDelegate(ID);
             return;
         }
     }
-    public void DeclineTrade(int a)
+    public void DeclineTrade(int ID)
     {
         if(m_DeclineTradeDelegate != null)
         {
-            m_DeclineTradeDelegate(a);
+            m_DeclineTradeDelegate(ID);
             return;
         }
     }
-    public void ResetTrade(int a)
+    public void ResetTrade(int ID)
     {
         if(m_ResetTradeDelegate != null)
         {
-            m_ResetTradeDelegate(a);
+            m_ResetTradeDelegate(ID);
             return;
         }
     }
-    public void FailToAddTradeItem(int a, int b)
+    public void FailToAddTradeItem(int ID1, int ID2)
     {
         if(m_FailToAddTradeItemDelegate != null)
         {
-            m_FailToAddTradeItemDelegate(a, b);
+            m_FailToAddTradeItemDelegate(ID1, ID2);
             return;
         }
     }
@@ -143,11 +143,11 @@ public sealed class IWorldEvents_SinkHelper : IWorldEvents
             return;
         }
     }
-    public void ApproachVendor(int a)
+    public void ApproachVendor(int ID)
     {
         if(m_ApproachVendorDelegate != null)
         {
-            m_ApproachVendorDelegate(a);
+            m_ApproachVendorDelegate(ID);
             return;
         }
     }
