@@ -127,7 +127,7 @@ namespace Decal.Interop.Controls
             // named by this guid. The guid is passed by ref because the interop signature requires
             // it.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out ppCP);
-            this.m_ConnectionPoint = (IConnectionPoint) ppCP;
+            this.m_ConnectionPoint = ppCP;
             // The list is created together with the connection point, so a non-null list always
             // has a live connection point to unadvise from.
             this.m_aEventSinkHelpers = new ArrayList();
@@ -371,7 +371,7 @@ namespace Decal.Interop.Controls
             // guid.
             Guid guid = new Guid(new byte[] { 0xa3, 0x36, 0x3e, 0x76, 0x9c, 0x38, 0xeb, 0x42, 0xa5, 0xf3, 0xc2, 8, 0xd0, 40, 0xf9, 0xab });
             this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out ppCP);
-            this.m_ConnectionPoint = (IConnectionPoint) ppCP;
+            this.m_ConnectionPoint = ppCP;
             this.m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -582,7 +582,7 @@ namespace Decal.Interop.Controls
             IConnectionPoint ppCP = null;
             Guid guid = new Guid(new byte[] { 0xc3, 0xcb, 0xeb, 0x2f, 140, 0x48, 0x4f, 0x44, 0xad, 8, 0x5d, 0x30, 0x97, 210, 0xd1, 0xed });
             this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out ppCP);
-            this.m_ConnectionPoint = (IConnectionPoint) ppCP;
+            this.m_ConnectionPoint = ppCP;
             this.m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -738,7 +738,7 @@ namespace Decal.Interop.Controls
             IConnectionPoint ppCP = null;
             Guid guid = new Guid(new byte[] { 0x60, 0x66, 0x45, 0x88, 50, 0x81, 0x3b, 0x43, 0xa4, 0xcd, 0xe2, 0x52, 0xbd, 0xf1, 0x47, 0xc5 });
             this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out ppCP);
-            this.m_ConnectionPoint = (IConnectionPoint) ppCP;
+            this.m_ConnectionPoint = ppCP;
             this.m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -931,7 +931,7 @@ namespace Decal.Interop.Controls
             IConnectionPoint ppCP = null;
             Guid guid = new Guid(new byte[] { 0x9a, 0xe9, 100, 0xc9, 0x1c, 0x7c, 0xe9, 70, 0xae, 0xa6, 9, 0xff, 0x5d, 0x1b, 0xfd, 0xd0 });
             this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out ppCP);
-            this.m_ConnectionPoint = (IConnectionPoint) ppCP;
+            this.m_ConnectionPoint = ppCP;
             this.m_aEventSinkHelpers = new ArrayList();
         }
 

@@ -42,7 +42,7 @@ namespace Decal.Interop.Controls
 				3
 			});
 			this.m_ConnectionPointContainer.FindConnectionPoint(ref gUID, out connectionPoint);
-			this.m_ConnectionPoint = (IConnectionPoint)connectionPoint;
+			this.m_ConnectionPoint = connectionPoint;
 			this.m_aEventSinkHelpers = new ArrayList();
 		}
 
