@@ -153,7 +153,7 @@ namespace Decal.Interop.Controls
                             // so helpers created for Destroy are skipped. Delegate equality
                             // compares target and method, so a new delegate over the same method
                             // and object still matches.
-                            if ((helper.m_ChangeDelegate != null) && ((helper.m_ChangeDelegate.Equals(handler)) ? 1 : 0) != 0)
+                            if ((helper.m_ChangeDelegate != null) && helper.m_ChangeDelegate.Equals(handler))
                             {
                                 // The helper leaves the list before Unadvise. If Unadvise throws,
                                 // the helper is already gone and the release below is skipped.
@@ -201,7 +201,7 @@ namespace Decal.Interop.Controls
                         {
                             ICheckboxEvents_SinkHelper helper = (ICheckboxEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
                             // Matches only helpers created by add_Destroy, by delegate equality.
-                            if ((helper.m_DestroyDelegate != null) && ((helper.m_DestroyDelegate.Equals(handler)) ? 1 : 0) != 0)
+                            if ((helper.m_DestroyDelegate != null) && helper.m_DestroyDelegate.Equals(handler))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(num2);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -390,7 +390,7 @@ namespace Decal.Interop.Controls
                         {
                             IChoiceEvents_SinkHelper helper = (IChoiceEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
                             // Only helpers carrying a change delegate equal to the handler match.
-                            if ((helper.m_ChangeDelegate != null) && ((helper.m_ChangeDelegate.Equals(handler)) ? 1 : 0) != 0)
+                            if ((helper.m_ChangeDelegate != null) && helper.m_ChangeDelegate.Equals(handler))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(num2);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -430,7 +430,7 @@ namespace Decal.Interop.Controls
                         do
                         {
                             IChoiceEvents_SinkHelper helper = (IChoiceEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
-                            if ((helper.m_DestroyDelegate != null) && ((helper.m_DestroyDelegate.Equals(handler)) ? 1 : 0) != 0)
+                            if ((helper.m_DestroyDelegate != null) && helper.m_DestroyDelegate.Equals(handler))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(num2);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -469,7 +469,7 @@ namespace Decal.Interop.Controls
                         {
                             IChoiceEvents_SinkHelper helper = (IChoiceEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
                             // Only helpers created by add_DropDown carry a drop-down delegate.
-                            if ((helper.m_DropDownDelegate != null) && ((helper.m_DropDownDelegate.Equals(handler)) ? 1 : 0) != 0)
+                            if ((helper.m_DropDownDelegate != null) && helper.m_DropDownDelegate.Equals(handler))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(num2);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -602,7 +602,7 @@ namespace Decal.Interop.Controls
                             IControlEvents_SinkHelper helper = (IControlEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
                             // Delegate equality compares target and method, and only the first
                             // matching helper is removed.
-                            if ((helper.m_DestroyDelegate != null) && ((helper.m_DestroyDelegate.Equals(handler)) ? 1 : 0) != 0)
+                            if ((helper.m_DestroyDelegate != null) && helper.m_DestroyDelegate.Equals(handler))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(num2);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -758,7 +758,7 @@ namespace Decal.Interop.Controls
                             IListEvents_SinkHelper helper = (IListEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
                             // Helpers created for Destroy have a null change delegate and are
                             // skipped.
-                            if ((helper.m_ChangeDelegate != null) && ((helper.m_ChangeDelegate.Equals(handler)) ? 1 : 0) != 0)
+                            if ((helper.m_ChangeDelegate != null) && helper.m_ChangeDelegate.Equals(handler))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(num2);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -798,7 +798,7 @@ namespace Decal.Interop.Controls
                         do
                         {
                             IListEvents_SinkHelper helper = (IListEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
-                            if ((helper.m_DestroyDelegate != null) && ((helper.m_DestroyDelegate.Equals(handler)) ? 1 : 0) != 0)
+                            if ((helper.m_DestroyDelegate != null) && helper.m_DestroyDelegate.Equals(handler))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(num2);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -951,7 +951,7 @@ namespace Decal.Interop.Controls
                             INotebookEvents_SinkHelper helper = (INotebookEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
                             // Matching is by delegate equality on helpers created by add_Change
                             // only.
-                            if ((helper.m_ChangeDelegate != null) && ((helper.m_ChangeDelegate.Equals(handler)) ? 1 : 0) != 0)
+                            if ((helper.m_ChangeDelegate != null) && helper.m_ChangeDelegate.Equals(handler))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(num2);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -991,7 +991,7 @@ namespace Decal.Interop.Controls
                         do
                         {
                             INotebookEvents_SinkHelper helper = (INotebookEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
-                            if ((helper.m_DestroyDelegate != null) && ((helper.m_DestroyDelegate.Equals(handler)) ? 1 : 0) != 0)
+                            if ((helper.m_DestroyDelegate != null) && helper.m_DestroyDelegate.Equals(handler))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(num2);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);

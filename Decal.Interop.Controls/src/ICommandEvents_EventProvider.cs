@@ -82,7 +82,7 @@ namespace Decal.Interop.Controls
 							ICommandEvents_SinkHelper iCommandEvents_SinkHelper = (ICommandEvents_SinkHelper)this.m_aEventSinkHelpers[i];
 							if (iCommandEvents_SinkHelper.m_DestroyDelegate != null)
 							{
-								if ((iCommandEvents_SinkHelper.m_DestroyDelegate.Equals(value) ? 1 : 0) != 0)
+								if (iCommandEvents_SinkHelper.m_DestroyDelegate.Equals(value))
 								{
 									this.m_aEventSinkHelpers.RemoveAt(i);
 									this.m_ConnectionPoint.Unadvise(iCommandEvents_SinkHelper.m_dwCookie);
@@ -141,7 +141,7 @@ namespace Decal.Interop.Controls
 							ICommandEvents_SinkHelper iCommandEvents_SinkHelper = (ICommandEvents_SinkHelper)this.m_aEventSinkHelpers[i];
 							if (iCommandEvents_SinkHelper.m_HitDelegate != null)
 							{
-								if ((iCommandEvents_SinkHelper.m_HitDelegate.Equals(value) ? 1 : 0) != 0)
+								if (iCommandEvents_SinkHelper.m_HitDelegate.Equals(value))
 								{
 									this.m_aEventSinkHelpers.RemoveAt(i);
 									this.m_ConnectionPoint.Unadvise(iCommandEvents_SinkHelper.m_dwCookie);
@@ -200,7 +200,7 @@ namespace Decal.Interop.Controls
 							ICommandEvents_SinkHelper iCommandEvents_SinkHelper = (ICommandEvents_SinkHelper)this.m_aEventSinkHelpers[i];
 							if (iCommandEvents_SinkHelper.m_UnhitDelegate != null)
 							{
-								if ((iCommandEvents_SinkHelper.m_UnhitDelegate.Equals(value) ? 1 : 0) != 0)
+								if (iCommandEvents_SinkHelper.m_UnhitDelegate.Equals(value))
 								{
 									this.m_aEventSinkHelpers.RemoveAt(i);
 									this.m_ConnectionPoint.Unadvise(iCommandEvents_SinkHelper.m_dwCookie);
@@ -259,7 +259,7 @@ namespace Decal.Interop.Controls
 							ICommandEvents_SinkHelper iCommandEvents_SinkHelper = (ICommandEvents_SinkHelper)this.m_aEventSinkHelpers[i];
 							if (iCommandEvents_SinkHelper.m_AcceptedDelegate != null)
 							{
-								if ((iCommandEvents_SinkHelper.m_AcceptedDelegate.Equals(value) ? 1 : 0) != 0)
+								if (iCommandEvents_SinkHelper.m_AcceptedDelegate.Equals(value))
 								{
 									this.m_aEventSinkHelpers.RemoveAt(i);
 									this.m_ConnectionPoint.Unadvise(iCommandEvents_SinkHelper.m_dwCookie);
@@ -318,7 +318,7 @@ namespace Decal.Interop.Controls
 							ICommandEvents_SinkHelper iCommandEvents_SinkHelper = (ICommandEvents_SinkHelper)this.m_aEventSinkHelpers[i];
 							if (iCommandEvents_SinkHelper.m_CanceledDelegate != null)
 							{
-								if ((iCommandEvents_SinkHelper.m_CanceledDelegate.Equals(value) ? 1 : 0) != 0)
+								if (iCommandEvents_SinkHelper.m_CanceledDelegate.Equals(value))
 								{
 									this.m_aEventSinkHelpers.RemoveAt(i);
 									this.m_ConnectionPoint.Unadvise(iCommandEvents_SinkHelper.m_dwCookie);

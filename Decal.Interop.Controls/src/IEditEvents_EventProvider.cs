@@ -82,7 +82,7 @@ namespace Decal.Interop.Controls
 							IEditEvents_SinkHelper iEditEvents_SinkHelper = (IEditEvents_SinkHelper)this.m_aEventSinkHelpers[i];
 							if (iEditEvents_SinkHelper.m_DestroyDelegate != null)
 							{
-								if ((iEditEvents_SinkHelper.m_DestroyDelegate.Equals(value) ? 1 : 0) != 0)
+								if (iEditEvents_SinkHelper.m_DestroyDelegate.Equals(value))
 								{
 									this.m_aEventSinkHelpers.RemoveAt(i);
 									this.m_ConnectionPoint.Unadvise(iEditEvents_SinkHelper.m_dwCookie);
@@ -141,7 +141,7 @@ namespace Decal.Interop.Controls
 							IEditEvents_SinkHelper iEditEvents_SinkHelper = (IEditEvents_SinkHelper)this.m_aEventSinkHelpers[i];
 							if (iEditEvents_SinkHelper.m_BeginDelegate != null)
 							{
-								if ((iEditEvents_SinkHelper.m_BeginDelegate.Equals(value) ? 1 : 0) != 0)
+								if (iEditEvents_SinkHelper.m_BeginDelegate.Equals(value))
 								{
 									this.m_aEventSinkHelpers.RemoveAt(i);
 									this.m_ConnectionPoint.Unadvise(iEditEvents_SinkHelper.m_dwCookie);
@@ -200,7 +200,7 @@ namespace Decal.Interop.Controls
 							IEditEvents_SinkHelper iEditEvents_SinkHelper = (IEditEvents_SinkHelper)this.m_aEventSinkHelpers[i];
 							if (iEditEvents_SinkHelper.m_ChangeDelegate != null)
 							{
-								if ((iEditEvents_SinkHelper.m_ChangeDelegate.Equals(value) ? 1 : 0) != 0)
+								if (iEditEvents_SinkHelper.m_ChangeDelegate.Equals(value))
 								{
 									this.m_aEventSinkHelpers.RemoveAt(i);
 									this.m_ConnectionPoint.Unadvise(iEditEvents_SinkHelper.m_dwCookie);
@@ -259,7 +259,7 @@ namespace Decal.Interop.Controls
 							IEditEvents_SinkHelper iEditEvents_SinkHelper = (IEditEvents_SinkHelper)this.m_aEventSinkHelpers[i];
 							if (iEditEvents_SinkHelper.m_EndDelegate != null)
 							{
-								if ((iEditEvents_SinkHelper.m_EndDelegate.Equals(value) ? 1 : 0) != 0)
+								if (iEditEvents_SinkHelper.m_EndDelegate.Equals(value))
 								{
 									this.m_aEventSinkHelpers.RemoveAt(i);
 									this.m_ConnectionPoint.Unadvise(iEditEvents_SinkHelper.m_dwCookie);

@@ -82,7 +82,7 @@ namespace Decal.Interop.Controls
 							ISliderEvents_SinkHelper iSliderEvents_SinkHelper = (ISliderEvents_SinkHelper)this.m_aEventSinkHelpers[i];
 							if (iSliderEvents_SinkHelper.m_DestroyDelegate != null)
 							{
-								if ((iSliderEvents_SinkHelper.m_DestroyDelegate.Equals(value) ? 1 : 0) != 0)
+								if (iSliderEvents_SinkHelper.m_DestroyDelegate.Equals(value))
 								{
 									this.m_aEventSinkHelpers.RemoveAt(i);
 									this.m_ConnectionPoint.Unadvise(iSliderEvents_SinkHelper.m_dwCookie);
@@ -141,7 +141,7 @@ namespace Decal.Interop.Controls
 							ISliderEvents_SinkHelper iSliderEvents_SinkHelper = (ISliderEvents_SinkHelper)this.m_aEventSinkHelpers[i];
 							if (iSliderEvents_SinkHelper.m_ChangeDelegate != null)
 							{
-								if ((iSliderEvents_SinkHelper.m_ChangeDelegate.Equals(value) ? 1 : 0) != 0)
+								if (iSliderEvents_SinkHelper.m_ChangeDelegate.Equals(value))
 								{
 									this.m_aEventSinkHelpers.RemoveAt(i);
 									this.m_ConnectionPoint.Unadvise(iSliderEvents_SinkHelper.m_dwCookie);
