@@ -27,7 +27,7 @@ namespace Decal.Interop.Controls
             try
             {
                 ICheckboxEvents_SinkHelper helper;
-                int num;
+                int cookie;
                 // The connection point is looked up lazily, on the first add or on the first add
                 // after everything was removed.
                 if (this.m_ConnectionPoint == null)
@@ -37,9 +37,9 @@ namespace Decal.Interop.Controls
                 helper = new ICheckboxEvents_SinkHelper();
                 // Every add gets its own sink and cookie, even when the same handler is added
                 // again. If Advise throws, the helper is never stored, but Init has already run.
-                this.m_ConnectionPoint.Advise(helper, out num);
+                this.m_ConnectionPoint.Advise(helper, out cookie);
                 // The cookie is the only way to unhook this sink later.
-                helper.m_dwCookie = num;
+                helper.m_dwCookie = cookie;
                 // Delegate.Combine with a null first argument returns the handler itself. Each
                 // helper therefore holds exactly one handler, and the remove methods can find it
                 // with Equals.
@@ -58,14 +58,14 @@ namespace Decal.Interop.Controls
             try
             {
                 ICheckboxEvents_SinkHelper helper;
-                int num;
+                int cookie;
                 if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
                 helper = new ICheckboxEvents_SinkHelper();
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 // Same single-handler rule as for Change: the helper's destroy delegate becomes
                 // the handler itself.
                 helper.m_DestroyDelegate = (ICheckboxEvents_DestroyEventHandler) Delegate.Combine(helper.m_DestroyDelegate, handler);
@@ -143,12 +143,12 @@ namespace Decal.Interop.Controls
                 if (this.m_aEventSinkHelpers != null)
                 {
                     int count = this.m_aEventSinkHelpers.Count;
-                    int num2 = 0;
+                    int index = 0;
                     if (0 < count)
                     {
                         do
                         {
-                            ICheckboxEvents_SinkHelper helper = (ICheckboxEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
+                            ICheckboxEvents_SinkHelper helper = (ICheckboxEvents_SinkHelper) this.m_aEventSinkHelpers[index];
                             // Only helpers created by add_Change have a non-null change delegate,
                             // so helpers created for Destroy are skipped. Delegate equality
                             // compares target and method, so a new delegate over the same method
@@ -157,7 +157,7 @@ namespace Decal.Interop.Controls
                             {
                                 // The helper leaves the list before Unadvise. If Unadvise throws,
                                 // the helper is already gone and the release below is skipped.
-                                this.m_aEventSinkHelpers.RemoveAt(num2);
+                                this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                 // Count was read before RemoveAt, so count <= 1 means the list has
                                 // just become empty. The connection point is then released and
@@ -174,9 +174,9 @@ namespace Decal.Interop.Controls
                                 // count and index are never used after RemoveAt.
                                 break;
                             }
-                            num2++;
+                            index++;
                         }
-                        while (num2 < count);
+                        while (index < count);
                     }
                 }
             }
@@ -194,16 +194,16 @@ namespace Decal.Interop.Controls
                 if (this.m_aEventSinkHelpers != null)
                 {
                     int count = this.m_aEventSinkHelpers.Count;
-                    int num2 = 0;
+                    int index = 0;
                     if (0 < count)
                     {
                         do
                         {
-                            ICheckboxEvents_SinkHelper helper = (ICheckboxEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
+                            ICheckboxEvents_SinkHelper helper = (ICheckboxEvents_SinkHelper) this.m_aEventSinkHelpers[index];
                             // Matches only helpers created by add_Destroy, by delegate equality.
                             if ((helper.m_DestroyDelegate != null) && helper.m_DestroyDelegate.Equals(handler))
                             {
-                                this.m_aEventSinkHelpers.RemoveAt(num2);
+                                this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                 // The list became empty, so the shared connection point is
                                 // released and will be looked up again on the next add.
@@ -215,9 +215,9 @@ namespace Decal.Interop.Controls
                                 }
                                 break;
                             }
-                            num2++;
+                            index++;
                         }
-                        while (num2 < count);
+                        while (index < count);
                     }
                 }
             }
@@ -255,14 +255,14 @@ namespace Decal.Interop.Controls
             try
             {
                 IChoiceEvents_SinkHelper helper;
-                int num;
+                int cookie;
                 if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
                 helper = new IChoiceEvents_SinkHelper();
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 // Combine with a null field yields the handler alone, so remove_Change can match
                 // it by Equals.
                 helper.m_ChangeDelegate = (IChoiceEvents_ChangeEventHandler) Delegate.Combine(helper.m_ChangeDelegate, handler);
@@ -280,14 +280,14 @@ namespace Decal.Interop.Controls
             try
             {
                 IChoiceEvents_SinkHelper helper;
-                int num;
+                int cookie;
                 if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
                 helper = new IChoiceEvents_SinkHelper();
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_DestroyDelegate = (IChoiceEvents_DestroyEventHandler) Delegate.Combine(helper.m_DestroyDelegate, handler);
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -303,14 +303,14 @@ namespace Decal.Interop.Controls
             try
             {
                 IChoiceEvents_SinkHelper helper;
-                int num;
+                int cookie;
                 if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
                 helper = new IChoiceEvents_SinkHelper();
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 // DropDown handlers get their own sinks. A change or destroy subscription never
                 // fires this delegate, because that field stays null on those helpers.
                 helper.m_DropDownDelegate = (IChoiceEvents_DropDownEventHandler) Delegate.Combine(helper.m_DropDownDelegate, handler);
@@ -383,16 +383,16 @@ namespace Decal.Interop.Controls
                 if (this.m_aEventSinkHelpers != null)
                 {
                     int count = this.m_aEventSinkHelpers.Count;
-                    int num2 = 0;
+                    int index = 0;
                     if (0 < count)
                     {
                         do
                         {
-                            IChoiceEvents_SinkHelper helper = (IChoiceEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
+                            IChoiceEvents_SinkHelper helper = (IChoiceEvents_SinkHelper) this.m_aEventSinkHelpers[index];
                             // Only helpers carrying a change delegate equal to the handler match.
                             if ((helper.m_ChangeDelegate != null) && helper.m_ChangeDelegate.Equals(handler))
                             {
-                                this.m_aEventSinkHelpers.RemoveAt(num2);
+                                this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                 // count is the size before RemoveAt, so this branch runs when the
                                 // last helper was removed.
@@ -404,9 +404,9 @@ namespace Decal.Interop.Controls
                                 }
                                 break;
                             }
-                            num2++;
+                            index++;
                         }
-                        while (num2 < count);
+                        while (index < count);
                     }
                 }
             }
@@ -424,15 +424,15 @@ namespace Decal.Interop.Controls
                 if (this.m_aEventSinkHelpers != null)
                 {
                     int count = this.m_aEventSinkHelpers.Count;
-                    int num2 = 0;
+                    int index = 0;
                     if (0 < count)
                     {
                         do
                         {
-                            IChoiceEvents_SinkHelper helper = (IChoiceEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
+                            IChoiceEvents_SinkHelper helper = (IChoiceEvents_SinkHelper) this.m_aEventSinkHelpers[index];
                             if ((helper.m_DestroyDelegate != null) && helper.m_DestroyDelegate.Equals(handler))
                             {
-                                this.m_aEventSinkHelpers.RemoveAt(num2);
+                                this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                 if (count <= 1)
                                 {
@@ -442,9 +442,9 @@ namespace Decal.Interop.Controls
                                 }
                                 break;
                             }
-                            num2++;
+                            index++;
                         }
-                        while (num2 < count);
+                        while (index < count);
                     }
                 }
             }
@@ -462,16 +462,16 @@ namespace Decal.Interop.Controls
                 if (this.m_aEventSinkHelpers != null)
                 {
                     int count = this.m_aEventSinkHelpers.Count;
-                    int num2 = 0;
+                    int index = 0;
                     if (0 < count)
                     {
                         do
                         {
-                            IChoiceEvents_SinkHelper helper = (IChoiceEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
+                            IChoiceEvents_SinkHelper helper = (IChoiceEvents_SinkHelper) this.m_aEventSinkHelpers[index];
                             // Only helpers created by add_DropDown carry a drop-down delegate.
                             if ((helper.m_DropDownDelegate != null) && helper.m_DropDownDelegate.Equals(handler))
                             {
-                                this.m_aEventSinkHelpers.RemoveAt(num2);
+                                this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                 // Removing the last subscription of any kind releases the
                                 // connection point.
@@ -483,9 +483,9 @@ namespace Decal.Interop.Controls
                                 }
                                 break;
                             }
-                            num2++;
+                            index++;
                         }
-                        while (num2 < count);
+                        while (index < count);
                     }
                 }
             }
@@ -518,14 +518,14 @@ namespace Decal.Interop.Controls
             try
             {
                 IControlEvents_SinkHelper helper;
-                int num;
+                int cookie;
                 if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
                 helper = new IControlEvents_SinkHelper();
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 // The helper's destroy delegate becomes the handler itself, which is what
                 // remove_Destroy compares against.
                 helper.m_DestroyDelegate = (IControlEvents_DestroyEventHandler) Delegate.Combine(helper.m_DestroyDelegate, handler);
@@ -594,17 +594,17 @@ namespace Decal.Interop.Controls
                 if (this.m_aEventSinkHelpers != null)
                 {
                     int count = this.m_aEventSinkHelpers.Count;
-                    int num2 = 0;
+                    int index = 0;
                     if (0 < count)
                     {
                         do
                         {
-                            IControlEvents_SinkHelper helper = (IControlEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
+                            IControlEvents_SinkHelper helper = (IControlEvents_SinkHelper) this.m_aEventSinkHelpers[index];
                             // Delegate equality compares target and method, and only the first
                             // matching helper is removed.
                             if ((helper.m_DestroyDelegate != null) && helper.m_DestroyDelegate.Equals(handler))
                             {
-                                this.m_aEventSinkHelpers.RemoveAt(num2);
+                                this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                 // The last helper is gone, so the connection point is released and
                                 // the next add reconnects through Init.
@@ -616,9 +616,9 @@ namespace Decal.Interop.Controls
                                 }
                                 break;
                             }
-                            num2++;
+                            index++;
                         }
-                        while (num2 < count);
+                        while (index < count);
                     }
                 }
             }
@@ -650,14 +650,14 @@ namespace Decal.Interop.Controls
             try
             {
                 IListEvents_SinkHelper helper;
-                int num;
+                int cookie;
                 if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
                 helper = new IListEvents_SinkHelper();
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 // Combine with the null field returns the handler, so one helper holds one
                 // handler.
                 helper.m_ChangeDelegate = (IListEvents_ChangeEventHandler) Delegate.Combine(helper.m_ChangeDelegate, handler);
@@ -675,14 +675,14 @@ namespace Decal.Interop.Controls
             try
             {
                 IListEvents_SinkHelper helper;
-                int num;
+                int cookie;
                 if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
                 helper = new IListEvents_SinkHelper();
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_DestroyDelegate = (IListEvents_DestroyEventHandler) Delegate.Combine(helper.m_DestroyDelegate, handler);
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -750,17 +750,17 @@ namespace Decal.Interop.Controls
                 if (this.m_aEventSinkHelpers != null)
                 {
                     int count = this.m_aEventSinkHelpers.Count;
-                    int num2 = 0;
+                    int index = 0;
                     if (0 < count)
                     {
                         do
                         {
-                            IListEvents_SinkHelper helper = (IListEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
+                            IListEvents_SinkHelper helper = (IListEvents_SinkHelper) this.m_aEventSinkHelpers[index];
                             // Helpers created for Destroy have a null change delegate and are
                             // skipped.
                             if ((helper.m_ChangeDelegate != null) && helper.m_ChangeDelegate.Equals(handler))
                             {
-                                this.m_aEventSinkHelpers.RemoveAt(num2);
+                                this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                 // The branch runs when the list held one helper before RemoveAt,
                                 // leaving nothing subscribed.
@@ -772,9 +772,9 @@ namespace Decal.Interop.Controls
                                 }
                                 break;
                             }
-                            num2++;
+                            index++;
                         }
-                        while (num2 < count);
+                        while (index < count);
                     }
                 }
             }
@@ -792,15 +792,15 @@ namespace Decal.Interop.Controls
                 if (this.m_aEventSinkHelpers != null)
                 {
                     int count = this.m_aEventSinkHelpers.Count;
-                    int num2 = 0;
+                    int index = 0;
                     if (0 < count)
                     {
                         do
                         {
-                            IListEvents_SinkHelper helper = (IListEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
+                            IListEvents_SinkHelper helper = (IListEvents_SinkHelper) this.m_aEventSinkHelpers[index];
                             if ((helper.m_DestroyDelegate != null) && helper.m_DestroyDelegate.Equals(handler))
                             {
-                                this.m_aEventSinkHelpers.RemoveAt(num2);
+                                this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                 if (count <= 1)
                                 {
@@ -810,9 +810,9 @@ namespace Decal.Interop.Controls
                                 }
                                 break;
                             }
-                            num2++;
+                            index++;
                         }
-                        while (num2 < count);
+                        while (index < count);
                     }
                 }
             }
@@ -844,14 +844,14 @@ namespace Decal.Interop.Controls
             try
             {
                 INotebookEvents_SinkHelper helper;
-                int num;
+                int cookie;
                 if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
                 helper = new INotebookEvents_SinkHelper();
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 // The helper holds just this handler, which remove_Change matches by Equals.
                 helper.m_ChangeDelegate = (INotebookEvents_ChangeEventHandler) Delegate.Combine(helper.m_ChangeDelegate, handler);
                 this.m_aEventSinkHelpers.Add(helper);
@@ -868,14 +868,14 @@ namespace Decal.Interop.Controls
             try
             {
                 INotebookEvents_SinkHelper helper;
-                int num;
+                int cookie;
                 if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
                 helper = new INotebookEvents_SinkHelper();
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_DestroyDelegate = (INotebookEvents_DestroyEventHandler) Delegate.Combine(helper.m_DestroyDelegate, handler);
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -943,17 +943,17 @@ namespace Decal.Interop.Controls
                 if (this.m_aEventSinkHelpers != null)
                 {
                     int count = this.m_aEventSinkHelpers.Count;
-                    int num2 = 0;
+                    int index = 0;
                     if (0 < count)
                     {
                         do
                         {
-                            INotebookEvents_SinkHelper helper = (INotebookEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
+                            INotebookEvents_SinkHelper helper = (INotebookEvents_SinkHelper) this.m_aEventSinkHelpers[index];
                             // Matching is by delegate equality on helpers created by add_Change
                             // only.
                             if ((helper.m_ChangeDelegate != null) && helper.m_ChangeDelegate.Equals(handler))
                             {
-                                this.m_aEventSinkHelpers.RemoveAt(num2);
+                                this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                 // When the last sink is removed, the connection point is released
                                 // and both fields return to null.
@@ -965,9 +965,9 @@ namespace Decal.Interop.Controls
                                 }
                                 break;
                             }
-                            num2++;
+                            index++;
                         }
-                        while (num2 < count);
+                        while (index < count);
                     }
                 }
             }
@@ -985,15 +985,15 @@ namespace Decal.Interop.Controls
                 if (this.m_aEventSinkHelpers != null)
                 {
                     int count = this.m_aEventSinkHelpers.Count;
-                    int num2 = 0;
+                    int index = 0;
                     if (0 < count)
                     {
                         do
                         {
-                            INotebookEvents_SinkHelper helper = (INotebookEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
+                            INotebookEvents_SinkHelper helper = (INotebookEvents_SinkHelper) this.m_aEventSinkHelpers[index];
                             if ((helper.m_DestroyDelegate != null) && helper.m_DestroyDelegate.Equals(handler))
                             {
-                                this.m_aEventSinkHelpers.RemoveAt(num2);
+                                this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                 if (count <= 1)
                                 {
@@ -1003,9 +1003,9 @@ namespace Decal.Interop.Controls
                                 }
                                 break;
                             }
-                            num2++;
+                            index++;
                         }
-                        while (num2 < count);
+                        while (index < count);
                     }
                 }
             }

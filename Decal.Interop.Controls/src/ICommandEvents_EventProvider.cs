@@ -22,7 +22,7 @@ namespace Decal.Interop.Controls
 		private void Init()
 		{
 			IConnectionPoint connectionPoint = null;
-			Guid gUID = new Guid(new byte[]
+			Guid guid = new Guid(new byte[]
 			{
 				161,
 				211,
@@ -41,7 +41,7 @@ namespace Decal.Interop.Controls
 				116,
 				3
 			});
-			this.m_ConnectionPointContainer.FindConnectionPoint(ref gUID, out connectionPoint);
+			this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out connectionPoint);
 			this.m_ConnectionPoint = connectionPoint;
 			this.m_aEventSinkHelpers = new ArrayList();
 		}

@@ -22,7 +22,7 @@ namespace Decal.Interop.Controls
 		private void Init()
 		{
 			IConnectionPoint connectionPoint = null;
-			Guid gUID = new Guid(new byte[]
+			Guid guid = new Guid(new byte[]
 			{
 				77,
 				56,
@@ -41,7 +41,7 @@ namespace Decal.Interop.Controls
 				172,
 				206
 			});
-			this.m_ConnectionPointContainer.FindConnectionPoint(ref gUID, out connectionPoint);
+			this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out connectionPoint);
 			this.m_ConnectionPoint = connectionPoint;
 			this.m_aEventSinkHelpers = new ArrayList();
 		}

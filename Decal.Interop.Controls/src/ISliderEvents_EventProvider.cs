@@ -22,7 +22,7 @@ namespace Decal.Interop.Controls
 		private void Init()
 		{
 			IConnectionPoint connectionPoint = null;
-			Guid gUID = new Guid(new byte[]
+			Guid guid = new Guid(new byte[]
 			{
 				77,
 				180,
@@ -41,7 +41,7 @@ namespace Decal.Interop.Controls
 				158,
 				143
 			});
-			this.m_ConnectionPointContainer.FindConnectionPoint(ref gUID, out connectionPoint);
+			this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out connectionPoint);
 			this.m_ConnectionPoint = connectionPoint;
 			this.m_aEventSinkHelpers = new ArrayList();
 		}
