@@ -20,13 +20,13 @@ namespace Decal.Interop.Controls
         /// bodies.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(1)]
-        public virtual extern void DestroyChild(int nIndex, ePositionType posType = 0);
+        public virtual extern void DestroyChild(int nIndex, ePositionType posType = ePositionType.ePositionByIndex);
         /// <summary>
         /// This explicit IControl implementation and the public DestroyChild above reach the same
         /// COM method, so callers get the same behaviour through either the class or the interface.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        extern void Decal.Interop.Inject.IControl.DestroyChild(int nIndex, ePositionType posType = 0);
+        extern void Decal.Interop.Inject.IControl.DestroyChild(int nIndex, ePositionType posType = ePositionType.ePositionByIndex);
         extern int Decal.Interop.Inject.IControl.ID { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
         extern int Decal.Interop.Inject.IControl.ChildCount { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
         /// <summary>
@@ -69,9 +69,9 @@ namespace Decal.Interop.Controls
     public class CheckboxClass : ICheckbox, Checkbox, ICheckboxEvents_Event, IControl
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(1)]
-        public virtual extern void DestroyChild(int nIndex, ePositionType posType = 0);
+        public virtual extern void DestroyChild(int nIndex, ePositionType posType = ePositionType.ePositionByIndex);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        extern void Decal.Interop.Inject.IControl.DestroyChild(int nIndex, ePositionType posType = 0);
+        extern void Decal.Interop.Inject.IControl.DestroyChild(int nIndex, ePositionType posType = ePositionType.ePositionByIndex);
         extern int Decal.Interop.Inject.IControl.ID { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
         extern int Decal.Interop.Inject.IControl.ChildCount { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
         extern Decal.Interop.Inject.IControl Decal.Interop.Inject.IControl.this[int nIndex, ePositionType posType] { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.Interface)] get; }
@@ -87,7 +87,7 @@ namespace Decal.Interop.Controls
         /// member as early-bound ones.
         /// </summary>
         [DispId(1), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern void DestroyChild(int nIndex, ePositionType posType = 0);
+        public virtual extern void DestroyChild(int nIndex, ePositionType posType = ePositionType.ePositionByIndex);
         /// <summary>
         /// vData is marked Optional, so leaving it out passes a missing VARIANT rather than null.
         /// Pass a value when get_Data must later return something for this entry.
@@ -118,7 +118,7 @@ namespace Decal.Interop.Controls
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x6d)]
         public virtual extern void Clear();
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        extern void Decal.Interop.Inject.IControl.DestroyChild(int nIndex, ePositionType posType = 0);
+        extern void Decal.Interop.Inject.IControl.DestroyChild(int nIndex, ePositionType posType = ePositionType.ePositionByIndex);
         extern int Decal.Interop.Inject.IControl.ID { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
         extern int Decal.Interop.Inject.IControl.ChildCount { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
         extern Decal.Interop.Inject.IControl Decal.Interop.Inject.IControl.this[int nIndex, ePositionType posType] { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.Interface)] get; }
@@ -139,9 +139,9 @@ namespace Decal.Interop.Controls
         /// ID is attached to it here.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern void DestroyChild(int nIndex, ePositionType posType = 0);
+        public virtual extern void DestroyChild(int nIndex, ePositionType posType = ePositionType.ePositionByIndex);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        extern void Decal.Interop.Inject.IControl.DestroyChild(int nIndex, ePositionType posType = 0);
+        extern void Decal.Interop.Inject.IControl.DestroyChild(int nIndex, ePositionType posType = ePositionType.ePositionByIndex);
         extern int Decal.Interop.Inject.IControl.ID { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
         extern int Decal.Interop.Inject.IControl.ChildCount { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
         extern Decal.Interop.Inject.IControl Decal.Interop.Inject.IControl.this[int nIndex, ePositionType posType] { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.Interface)] get; }
@@ -156,7 +156,7 @@ namespace Decal.Interop.Controls
     public class EditClass : IEdit, Edit, IEditEvents_Event, IControl
     {
         [DispId(1), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern void DestroyChild(int nIndex, ePositionType posType = 0);
+        public virtual extern void DestroyChild(int nIndex, ePositionType posType = ePositionType.ePositionByIndex);
         /// <summary>
         /// nStart and nEnd are passed straight to the native edit control. Their meaning for values
         /// outside the text length is decided there.
@@ -168,7 +168,7 @@ namespace Decal.Interop.Controls
         [DispId(0x6d), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void Capture();
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        extern void Decal.Interop.Inject.IControl.DestroyChild(int nIndex, ePositionType posType = 0);
+        extern void Decal.Interop.Inject.IControl.DestroyChild(int nIndex, ePositionType posType = ePositionType.ePositionByIndex);
         extern int Decal.Interop.Inject.IControl.ID { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
         extern int Decal.Interop.Inject.IControl.ChildCount { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
         extern Decal.Interop.Inject.IControl Decal.Interop.Inject.IControl.this[int nIndex, ePositionType posType] { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.Interface)] get; }
@@ -182,9 +182,9 @@ namespace Decal.Interop.Controls
     public class FixedLayoutClass : ILayout, FixedLayout, IControlEvents_Event, IControl
     {
         [DispId(1), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern void DestroyChild(int nIndex, ePositionType posType = 0);
+        public virtual extern void DestroyChild(int nIndex, ePositionType posType = ePositionType.ePositionByIndex);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        extern void Decal.Interop.Inject.IControl.DestroyChild(int nIndex, ePositionType posType = 0);
+        extern void Decal.Interop.Inject.IControl.DestroyChild(int nIndex, ePositionType posType = ePositionType.ePositionByIndex);
         extern int Decal.Interop.Inject.IControl.ID { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
         extern int Decal.Interop.Inject.IControl.ChildCount { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
         extern Decal.Interop.Inject.IControl Decal.Interop.Inject.IControl.this[int nIndex, ePositionType posType] { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.Interface)] get; }
@@ -199,17 +199,17 @@ namespace Decal.Interop.Controls
     public interface IBorderLayout : ILayout
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        void DestroyChild(int nIndex, ePositionType posType = 0);
+        void DestroyChild(int nIndex, ePositionType posType = ePositionType.ePositionByIndex);
         [DispId(2)]
         int ID { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
         [DispId(3)]
         int ChildCount { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
         /// <summary>
         /// IndexerName("Child") makes the accessor get_Child, which the explicit implementations in
-        /// the classes rely on. The indexer takes a posType that defaults to 0.
+        /// the classes rely on. The indexer takes a posType that defaults to ePositionByIndex.
         /// </summary>
         [IndexerName("Child"), DispId(4)]
-        IControl this[int nIndex, ePositionType posType = 0] { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        IControl this[int nIndex, ePositionType posType = ePositionType.ePositionByIndex] { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.Interface)] get; }
         [DispId(0x65)]
         IImageCache Background { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
@@ -226,7 +226,7 @@ namespace Decal.Interop.Controls
     public interface ICheckbox : IControl
     {
         [DispId(1), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        void DestroyChild(int nIndex, ePositionType posType = 0);
+        void DestroyChild(int nIndex, ePositionType posType = ePositionType.ePositionByIndex);
     }
 
     /// <summary>
@@ -268,7 +268,7 @@ namespace Decal.Interop.Controls
     public interface IChoice : IControl
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(1)]
-        void DestroyChild(int nIndex, ePositionType posType = 0);
+        void DestroyChild(int nIndex, ePositionType posType = ePositionType.ePositionByIndex);
         [DispId(0x65), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void AddChoice([MarshalAs(UnmanagedType.BStr)] string strDisplay, [Optional, MarshalAs(UnmanagedType.Struct)] object vData);
         [SpecialName, DispId(0x67), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
