@@ -35,7 +35,7 @@ namespace Decal.Interop.Controls {
     [ClassInterfaceAttribute(ClassInterfaceType.None)]
     [ComSourceInterfacesAttribute("Decal.Interop.Controls.IListEvents\0\0")]
     [GuidAttribute("3839008F-AF5B-43FC-9F6A-3376B99E3DAF")]
-    [TypeLibTypeAttribute(((System.Int16)(2)))]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FCanCreate)]
     [ComImportAttribute()]
     public class ListClass : IListDisp, List, IListEvents_Event, IControl {
         

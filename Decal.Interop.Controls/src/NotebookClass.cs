@@ -11,7 +11,7 @@ namespace Decal.Interop.Controls {
     [ClassInterfaceAttribute(ClassInterfaceType.None)]
     [ComSourceInterfacesAttribute("Decal.Interop.Controls.INotebookEvents\0\0")]
     [GuidAttribute("ED14E7C5-11BE-4DFD-9829-873AB6BE3CFC")]
-    [TypeLibTypeAttribute(((System.Int16)(2)))]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FCanCreate)]
     [ComImportAttribute()]
     public class NotebookClass : INotebook, Notebook, INotebookEvents_Event, IControl {
         

@@ -12,7 +12,7 @@ namespace Decal.Interop.Controls {
     [ComSourceInterfacesAttribute((("Decal.Interop.Inject.IControlEvents, Decal.Interop.Inject, Version=2.9.7.5, Culture=neutral, " +
         "PublicKeyToken=481f17d392f1fb65\0\0")))]
     [GuidAttribute("5AD04D45-D4BF-4729-8A2E-5D37CF726CAA")]
-    [TypeLibTypeAttribute(((System.Int16)(2)))]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FCanCreate)]
     [ComImportAttribute()]
     public class PageLayoutClass : IPageLayoutDisp, PageLayout, IControlEvents_Event, IControl {
         

@@ -12,7 +12,7 @@ namespace Decal.Interop.Controls {
     [ComSourceInterfacesAttribute((("Decal.Interop.Inject.IControlEvents, Decal.Interop.Inject, Version=2.9.7.5, Culture=neutral, " +
         "PublicKeyToken=481f17d392f1fb65\0\0")))]
     [GuidAttribute("FE361225-6BB7-4AE0-A10C-8A6420621680")]
-    [TypeLibTypeAttribute(((System.Int16)(2)))]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FCanCreate)]
     [ComImportAttribute()]
     public class ProgressClass : IProgress, Progress, IControlEvents_Event, IControl {
         

@@ -12,7 +12,7 @@ namespace Decal.Interop.Controls {
     [ComSourceInterfacesAttribute((("Decal.Interop.Inject.ICommandEvents, Decal.Interop.Inject, Version=2.9.7.5, Culture=neutral, Publ" +
         "icKeyToken=481f17d392f1fb65\0\0")))]
     [GuidAttribute("AE4525BE-81D1-40FB-9170-77172077EB49")]
-    [TypeLibTypeAttribute(((System.Int16)(2)))]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FCanCreate)]
     [ComImportAttribute()]
     public class PushButtonClass : IPushButton, PushButton, ICommandEvents_Event, IControl {
         

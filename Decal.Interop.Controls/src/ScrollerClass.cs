@@ -62,7 +62,7 @@ namespace Decal.Interop.Controls {
     [ClassInterfaceAttribute(ClassInterfaceType.None)]
     [ComSourceInterfacesAttribute("Decal.Interop.Controls.IScrollerEvents\0\0")]
     [GuidAttribute("8FC80D21-1731-4816-9AD3-B0364D5F2C27")]
-    [TypeLibTypeAttribute(((System.Int16)(2)))]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FCanCreate)]
     [ComImportAttribute()]
     public class ScrollerClass : IControl, Scroller, IScrollerEvents_Event {
         

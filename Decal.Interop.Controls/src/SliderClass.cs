@@ -58,7 +58,7 @@ namespace Decal.Interop.Controls {
     [ClassInterfaceAttribute(ClassInterfaceType.None)]
     [ComSourceInterfacesAttribute("Decal.Interop.Controls.ISliderEvents\0\0")]
     [GuidAttribute("5D14557A-1268-43C6-A283-3B5B271359AA")]
-    [TypeLibTypeAttribute(((System.Int16)(2)))]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FCanCreate)]
     [ComImportAttribute()]
     public class SliderClass : ISlider, Slider, ISliderEvents_Event, IControl {
         
