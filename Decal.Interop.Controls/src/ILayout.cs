@@ -8,7 +8,7 @@ using System.Runtime.InteropServices;
 namespace Decal.Interop.Controls
 {
     /// <summary>
-    /// Base of the layouts; the interface is named ILayout although the file is ILayer.cs.
+    /// Base of the layouts.
     /// </summary>
     [ComImport]
     [Guid("6450E486-03E6-493C-9D3B-9B36A5F50E65")]
