@@ -112,7 +112,7 @@ namespace Decal.Interop.Inject {
             // This call throws if the container has no such connection point. m_ConnectionPoint
             // then stays null, no list is created, and the add fails before Advise.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref iid, out pICP);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pICP));
+            this.m_ConnectionPoint = pICP;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
@@ -476,7 +476,7 @@ namespace Decal.Interop.Inject {
                         10,
                         7});
             this.m_ConnectionPointContainer.FindConnectionPoint(ref iid, out pICP);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pICP));
+            this.m_ConnectionPoint = pICP;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
@@ -775,7 +775,7 @@ namespace Decal.Interop.Inject {
                         116,
                         3});
             this.m_ConnectionPointContainer.FindConnectionPoint(ref iid, out pICP);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pICP));
+            this.m_ConnectionPoint = pICP;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
