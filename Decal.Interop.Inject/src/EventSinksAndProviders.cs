@@ -47,9 +47,9 @@ namespace Decal.Interop.Inject {
             return ret;
         }
         
-        public void Sizing(int value1, int value2, int value3, int value4) {
+        public void Sizing(int left, int top, int width, int height) {
             if ((this.m_SizingDelegate != null)) {
-                this.m_SizingDelegate(value1, value2, value3, value4);
+                this.m_SizingDelegate(left, top, width, height);
             }
         }
         
@@ -414,22 +414,22 @@ namespace Decal.Interop.Inject {
             }
         }
         
-        public void Change(int value1, int value2, int value3, int value4) {
+        public void Change(int nID, int nCommand, int nX, int nY) {
             if ((this.m_ChangeDelegate != null)) {
-                this.m_ChangeDelegate(value1, value2, value3, value4);
+                this.m_ChangeDelegate(nID, nCommand, nX, nY);
             }
         }
         
         /// <summary>
-        /// value3 and value4 pass by reference to the handler, which may change them before they
+        /// nX and nY pass by reference to the handler, which may change them before they
         /// return to the COM caller. With no handler they come back untouched and the result is
         /// false.
         /// </summary>
-        public bool GetNextPosition(int value1, int value2, ref int value3, ref int value4) {
+        public bool GetNextPosition(int nID, int nCommand, ref int nX, ref int nY) {
             bool ret;
             ret = false;
             if ((this.m_GetNextPositionDelegate != null)) {
-                ret = this.m_GetNextPositionDelegate(value1, value2, ref value3, ref value4);
+                ret = this.m_GetNextPositionDelegate(nID, nCommand, ref nX, ref nY);
             }
             return ret;
         }
