@@ -26,13 +26,13 @@ namespace Decal.Interop.Core
         /// TypeLibFunc 0x40 is the FHidden flag, so this member and SetDecal are hidden from
         /// type-library browsers. The filter is handed over as a COM interface pointer.
         /// </summary>
-        [DispId(0x60020000), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(0x40)]
+        [DispId(0x60020000), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FHidden)]
         public virtual extern void SetIDFilter([In, MarshalAs(UnmanagedType.Interface)] IIdentifyFilter pIDFilter);
         /// <summary>
         /// The object is passed as a bare IUnknown, so the managed signature puts no type
         /// constraint on it beyond being a COM object.
         /// </summary>
-        [TypeLibFunc(0x40), MethodImpl(MethodImplOptions.InternalCall), DispId(0x60020001)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden), MethodImpl(MethodImplOptions.InternalCall), DispId(0x60020001)]
         public virtual extern void SetDecal([In, MarshalAs(UnmanagedType.IUnknown)] object pDecal);
         /// <summary>
         /// Each DispId must equal the one in the native type library, because late-bound IDispatch

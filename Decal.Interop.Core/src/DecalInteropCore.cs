@@ -52,7 +52,7 @@ namespace Decal.Interop.Core
 	[ComImport()]
 	[Guid("A362F526-8203-4A77-9E37-361130924D28")]
 	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-	[TypeLibType(4096)]
+	[TypeLibType(TypeLibTypeFlags.FDispatchable)]
 	public interface IDecalEvents
 	{
 		/// <summary>
@@ -317,7 +317,7 @@ namespace Decal.Interop.Core
 	/// </summary>
 	[ComImport()]
 	[Guid("144FBF76-E7FB-4B41-AE19-6B5AB0E0A89B")]
-	[TypeLibType(2)]
+	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	[ClassInterface(ClassInterfaceType.None)]
 	public class SurrogateRemoveClass : IDecalUninstall, SurrogateRemove
 	{

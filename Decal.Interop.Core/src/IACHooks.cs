@@ -20,7 +20,7 @@ namespace Decal.Interop.Core
 	/// rather than by vtable slot; the DispId numbers, not the order of the methods, are what must
 	/// stay matched to the raising component.
 	/// </summary>
-	[Guid("EB282FE5-7170-4A37-A26E-92AF36385D2C"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(0x1000), ComImport]
+	[Guid("EB282FE5-7170-4A37-A26E-92AF36385D2C"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FDispatchable), ComImport]
 	public interface IACHooksEvents
 	{
 		[DispId(1)]
@@ -54,12 +54,12 @@ namespace Decal.Interop.Core
 	/// callers bind by declaration order; inserting, removing or reordering methods shifts every
 	/// later slot, while gaps in the DispId numbers add no slots.
 	/// </summary>
-	[Guid("93FD982E-D1CE-46C3-9428-532ACCDA06CE"), ComImport, TypeLibType(0x1040), ComConversionLoss]
+	[Guid("93FD982E-D1CE-46C3-9428-532ACCDA06CE"), ComImport, TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual), ComConversionLoss]
 	public interface IACHooks
 	{
-		[DispId(0x60020000), TypeLibFunc(0x40)]
+		[DispId(0x60020000), TypeLibFunc(TypeLibFuncFlags.FHidden)]
 		void SetIDFilter([In, MarshalAs(UnmanagedType.Interface)] IIdentifyFilter pIDFilter);
-		[DispId(0x60020001), TypeLibFunc(0x40)]
+		[DispId(0x60020001), TypeLibFunc(TypeLibFuncFlags.FHidden)]
 		void SetDecal([In, MarshalAs(UnmanagedType.IUnknown)] object pDecal);
 		[DispId(0x60020004)]
 		void AddChatText([In, MarshalAs(UnmanagedType.BStr)] string szText, int lColor, int lTarget);

@@ -10,7 +10,7 @@ using System.Runtime.InteropServices;
 
 namespace Decal.Interop.Core
 {
-	[Guid("A38715BB-91E7-4C66-95F9-363096F29760"), InterfaceType(ComInterfaceType.InterfaceIsDual), TypeLibType(0x100), ComImport]
+	[Guid("A38715BB-91E7-4C66-95F9-363096F29760"), InterfaceType(ComInterfaceType.InterfaceIsDual), TypeLibType(TypeLibTypeFlags.FOleAutomation), ComImport]
 	public interface IDecalCore
 	{
 		void InitGraphics([MarshalAs(UnmanagedType.IUnknown)] object pD3DDevice);
