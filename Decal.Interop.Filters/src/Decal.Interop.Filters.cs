@@ -35,7 +35,7 @@ namespace Decal.Interop.Filters
     [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     [global::System.Runtime.InteropServices.ComSourceInterfacesAttribute("Decal.Interop.Filters.ICharacterStatsEvents\0\0")]
     [global::System.Runtime.InteropServices.GuidAttribute("4540C969-08D1-46BF-97AD-6B19D3C10BEE")]
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(2)]
+    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     [global::System.Runtime.InteropServices.ComImport]
     public class CharacterStatsClass : global::Decal.Interop.Filters.ICharacterStats, global::Decal.Interop.Filters.CharacterStats, global::Decal.Interop.Filters.ICharacterStatsEvents_Event
     {
@@ -215,7 +215,7 @@ namespace Decal.Interop.Filters
         /// slot plus one for the count.
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [global::System.Runtime.InteropServices.TypeLibFuncAttribute((short)(64))]
+        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(global::System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         [global::System.Runtime.InteropServices.DispIdAttribute(59)]
         public virtual extern   int[] SpellBarArray(
                         [global::System.Runtime.InteropServices.InAttribute] int barNumber);
@@ -345,7 +345,7 @@ namespace Decal.Interop.Filters
     /// </para>
     /// </summary>
     [global::System.Runtime.InteropServices.GuidAttribute("0CE57594-4E30-4446-956D-CE460C7355AF")]
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(4160)]
+    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable | global::System.Runtime.InteropServices.TypeLibTypeFlags.FDual)]
     [global::System.Runtime.InteropServices.ComImport]
     public interface ICharacterStats
     {
@@ -361,7 +361,7 @@ namespace Decal.Interop.Filters
                         global::Decal.Interop.Filters.eSkillID index);
 
         /// <summary>
-        /// ICharacterStats is a dual interface (TypeLibType 4160 sets the dispatchable and dual
+        /// ICharacterStats is a dual interface (its TypeLibType sets the dispatchable and dual
         /// flags), so early-bound calls go through vtable slots taken from the order of these
         /// declarations. Inserting, removing or reordering this or any later member shifts every
         /// following slot and sends calls to the wrong native method, even though each DispId still
@@ -462,7 +462,7 @@ namespace Decal.Interop.Filters
                         [global::System.Runtime.InteropServices.InAttribute] int index);
 
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [global::System.Runtime.InteropServices.TypeLibFuncAttribute((short)(64))]
+        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(global::System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         [global::System.Runtime.InteropServices.DispIdAttribute(59)]
         int[] SpellBarArray(
                         [global::System.Runtime.InteropServices.InAttribute] int barNumber);
@@ -678,7 +678,7 @@ namespace Decal.Interop.Filters
     /// </summary>
     [global::System.Runtime.InteropServices.GuidAttribute("0B60F187-13CD-4E35-B8A2-FE128F05CA6B")]
     [global::System.Runtime.InteropServices.InterfaceTypeAttribute(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(4096)]
+    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     [global::System.Runtime.InteropServices.ComImport]
     public interface ICharacterStatsEvents
     {
@@ -908,7 +908,7 @@ namespace Decal.Interop.Filters
     /// </summary>
     [global::System.Runtime.InteropServices.GuidAttribute("236B3F19-8F40-492B-A462-0EB4447A6296")]
     [global::System.Runtime.InteropServices.InterfaceTypeAttribute(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(4096)]
+    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     [global::System.Runtime.InteropServices.ComImport]
     public interface IEchoSink
     {
@@ -962,7 +962,7 @@ namespace Decal.Interop.Filters
     [global::System.Runtime.InteropServices.ComImport]
     [global::System.Runtime.InteropServices.GuidAttribute("6C9BCC85-BAD0-4706-9CC5-D491E43F81C4")]
     [global::System.Runtime.InteropServices.InterfaceTypeAttribute(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(4096)]
+    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     public interface IEchoSink2
     {
         //
@@ -1019,7 +1019,7 @@ namespace Decal.Interop.Filters
     [global::System.Runtime.InteropServices.ComImport]
     [global::System.Runtime.InteropServices.GuidAttribute("A67C748D-2427-4A13-A114-7ACC1D4C9433")]
     [global::System.Runtime.InteropServices.InterfaceTypeAttribute(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(4096)]
+    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     public interface IPrefilterEvents
     {
         //
@@ -1053,7 +1053,7 @@ namespace Decal.Interop.Filters
     /// </para>
     /// </summary>
     [global::System.Runtime.InteropServices.GuidAttribute("6AA27887-088A-42F8-B319-2AFBF8C3A5FD")]
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(4160)]
+    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable | global::System.Runtime.InteropServices.TypeLibTypeFlags.FDual)]
     [global::System.Runtime.InteropServices.ComImport]
     public interface IVendor : global::System.Collections.IEnumerable
     {
@@ -1130,7 +1130,7 @@ namespace Decal.Interop.Filters
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [global::System.Runtime.InteropServices.DispIdAttribute(-4)]
-        [global::System.Runtime.InteropServices.TypeLibFuncAttribute((short)(1))]
+        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(global::System.Runtime.InteropServices.TypeLibFuncFlags.FRestricted)]
         [return:
             global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, " +
             "CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken" +
@@ -1278,7 +1278,7 @@ namespace Decal.Interop.Filters
     /// </summary>
     [global::System.Runtime.InteropServices.GuidAttribute("175F99F1-B937-47C5-846E-CACBB986AFD9")]
     [global::System.Runtime.InteropServices.InterfaceTypeAttribute(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(4096)]
+    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     [global::System.Runtime.InteropServices.ComImport]
     public interface IWorldEvents
     {
