@@ -37,7 +37,7 @@ namespace Decal.Interop.Inject
         // Returns a native device context handle; call ReleaseDC before drawing through other
         // canvas calls. TypeLibFunc 64 hides this member from browsers.
         [MethodImpl(MethodImplOptions.InternalCall)]
-        [TypeLibFunc(64)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [return: ComAliasName("Decal.Interop.Inject.wireHDC")]
         public virtual extern IntPtr GetDC();
 
@@ -92,7 +92,7 @@ namespace Decal.Interop.Inject
 
         // Hidden integer form of GetDC; it needs the same ReleaseDC pairing.
         [MethodImpl(MethodImplOptions.InternalCall)]
-        [TypeLibFunc(64)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         public virtual extern int GetDCLong();
 
         [MethodImpl(MethodImplOptions.InternalCall)]

@@ -8,7 +8,7 @@ namespace Decal.Interop.Inject
     /// may bind through the vtable or through IDispatch. For the vtable path to work, the method
     /// order here has to match the native layout.
     /// </summary>
-    [ComImport, TypeLibType((short)0x1040), Guid("F3B54A0C-61B9-4B7A-9FD8-82B0477FB7D9")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual), Guid("F3B54A0C-61B9-4B7A-9FD8-82B0477FB7D9")]
     public interface IViewDisp
     {
         [DispId(0x60020001)]
@@ -33,11 +33,11 @@ namespace Decal.Interop.Inject
     }
 
     /// <summary>
-    /// InterfaceType 2 makes this a pure dispinterface, so events arrive by DispId and declaration
+    /// InterfaceIsIDispatch makes this a pure dispinterface, so events arrive by DispId and declaration
     /// order does not matter. PreserveSig stops the runtime from turning return values into HRESULT
     /// exceptions.
     /// </summary>
-    [ComImport, Guid("4B7B19D5-61A2-4AB0-8B1B-381A303A937F"), TypeLibType((short)0x1000), InterfaceType((short)2)]
+    [ComImport, Guid("4B7B19D5-61A2-4AB0-8B1B-381A303A937F"), TypeLibType(TypeLibTypeFlags.FDispatchable), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IViewEvents
     {
         [DispId(8), PreserveSig]
@@ -63,17 +63,17 @@ namespace Decal.Interop.Inject
     public delegate void IViewEvents_SizingEventHandler([In] int left, int top, int width, int height);
 
     /// <summary>
-    /// InterfaceType 1 makes this an IUnknown-only vtable interface, so the position of each method
+    /// InterfaceIsIUnknown makes this an IUnknown-only vtable interface, so the position of each method
     /// is its slot number. Reordering or inserting members breaks calls from native code.
     /// </summary>
-    [Guid("A68BE455-C241-49C5-9F8A-070E4CBE430F"), ComImport, InterfaceType((short)1)]
+    [Guid("A68BE455-C241-49C5-9F8A-070E4CBE430F"), ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface IWindowsMessageSink
     {
         bool WindowMessage(int HWND, short uMsg, int wParam, int lParam);
         void WindowMessageEnd();
     }
 
-    [Guid("FEFE5CAB-10E4-404F-AD4D-184BCB506099"), ComImport, ClassInterface((short)0), TypeLibType((short)2)]
+    [Guid("FEFE5CAB-10E4-404F-AD4D-184BCB506099"), ComImport, ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class InjectServiceClass : Interop.Core.IInjectService, InjectService
     {
         public virtual extern object Site { [return: MarshalAs(UnmanagedType.IUnknown)] get; }
@@ -93,7 +93,7 @@ namespace Decal.Interop.Inject
         public short shift;
     }
 
-    [ClassInterface((short)0), Guid("6FEA2219-7438-4F76-8165-C47AA060D811"), ComImport]
+    [ClassInterface(ClassInterfaceType.None), Guid("6FEA2219-7438-4F76-8165-C47AA060D811"), ComImport]
     public class LayerClass : ILayerSite, Layer
     {
         public virtual extern void Destroy();
@@ -143,7 +143,7 @@ namespace Decal.Interop.Inject
     /// ComSourceInterfaces takes a list of source interfaces, each ended by a null, with the whole
     /// list ended by a double null.
     /// </summary>
-    [ComImport, TypeLibType((short)2), Guid("C79E2F76-06F8-4CD0-A613-4829237D297D"), ComSourceInterfaces("Decal.Interop.Inject.IPagerEvents\0\0"), ClassInterface((short)0)]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("C79E2F76-06F8-4CD0-A613-4829237D297D"), ComSourceInterfaces("Decal.Interop.Inject.IPagerEvents\0\0"), ClassInterface(ClassInterfaceType.None)]
     public class PagerClass : IPager, Pager, IPagerEvents_Event, IControl
     {
         /// <summary>
@@ -171,13 +171,13 @@ namespace Decal.Interop.Inject
         public virtual extern event IPagerEvents_GetNextPositionEventHandler GetNextPosition;
     }
 
-    [ComImport, ClassInterface((short)0), Guid("B2FBD583-B64C-4DFC-BAAA-34B8C21482F8")]
+    [ComImport, ClassInterface(ClassInterfaceType.None), Guid("B2FBD583-B64C-4DFC-BAAA-34B8C21482F8")]
     public class PluginSiteClass : IPluginSite, PluginSite
     {
         /// <summary>
         /// TypeLibFunc 0x40 is the hidden flag, so type library browsers do not list this method.
         /// </summary>
-        [TypeLibFunc((short)0x40)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         public virtual extern void UnloadPlugin(int nID);
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern Canvas GetPrimarySurface();
@@ -349,7 +349,7 @@ namespace Decal.Interop.Inject
     /// ClassInterface 0 (None) means no class interface is generated, so callers must reach this
     /// object through the listed interfaces.
     /// </summary>
-    [ComImport, ClassInterface((short)0), Guid("19BF46E4-5CB8-4CFC-A17A-8E6673E60ABF"), ComSourceInterfaces("Decal.Interop.Inject.IViewEvents\0\0")]
+    [ComImport, ClassInterface(ClassInterfaceType.None), Guid("19BF46E4-5CB8-4CFC-A17A-8E6673E60ABF"), ComSourceInterfaces("Decal.Interop.Inject.IViewEvents\0\0")]
     public class ViewClass : IView, View, IViewEvents_Event
     {
         [return: MarshalAs(UnmanagedType.IUnknown)]

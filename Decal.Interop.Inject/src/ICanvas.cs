@@ -32,7 +32,7 @@ namespace Decal.Interop.Inject
         /// Must be paired with ReleaseDC.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-		[TypeLibFunc(64)]
+		[TypeLibFunc(TypeLibFuncFlags.FHidden)]
 		[return: ComAliasName("Decal.Interop.Inject.wireHDC")]
 		IntPtr GetDC();
 
@@ -88,7 +88,7 @@ namespace Decal.Interop.Inject
 		ushort DownMixRGB([In] ushort wRed, [In] ushort wGreen, [In] ushort wBlue);
 
         [MethodImpl(MethodImplOptions.InternalCall)]
-		[TypeLibFunc(64)]
+		[TypeLibFunc(TypeLibFuncFlags.FHidden)]
 		int GetDCLong();
 
         [MethodImpl(MethodImplOptions.InternalCall)]

@@ -165,7 +165,7 @@ namespace Decal.Interop.Inject
     /// the members declared here follow them in this order.
     /// </summary>
     [Guid("BD9FC464-C0D8-4823-8255-E818F8836B08")]
-    [TypeLibType(4096)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     [ComImport]
     public interface IPager : IControl
     {
@@ -195,7 +195,7 @@ namespace Decal.Interop.Inject
     /// </summary>
     [Guid("7499EB61-6992-4E21-8A55-CF44D44C0A07")]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-    [TypeLibType(4096)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     [ComImport]
     public interface IPagerEvents
     {
@@ -320,11 +320,11 @@ namespace Decal.Interop.Inject
     public interface IPluginSite
     {
         /// <summary>
-        /// TypeLibFunc(64) marks this member as hidden in the type library; it is still a vtable
+        /// TypeLibFuncFlags.FHidden marks this member as hidden in the type library; it is still a vtable
         /// slot and must stay first.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        [TypeLibFunc(64)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         void UnloadPlugin(int nID);
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
@@ -446,7 +446,7 @@ namespace Decal.Interop.Inject
     /// here with get_ and set_ methods, setter first.
     /// </summary>
     [Guid("A2AE18B7-85C9-451C-8CC3-D0FFE6B86EEB")]
-    [TypeLibType(4096)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     [ComImport]
     public interface IView : IViewDisp
     {
