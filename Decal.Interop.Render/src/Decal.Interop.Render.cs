@@ -71,15 +71,15 @@ namespace Decal.Interop.Render {
         /// handler.
         /// </summary>
         private void Init() {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint tmp = null;
+            System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
             // This is the interface ID of the event interface as Guid(byte[]) lays it out. It must
             // stay exactly 16 bytes, and changing any byte makes the lookup below find no
             // connection point.
-            System.Guid tmpGuid = new System.Guid(new byte[] { 45, 245, 73, 60, 255, 85, 216, 66, 153, 176, 187, 24, 94, 154, 104, 79 });
+            System.Guid guid = new System.Guid(new byte[] { 45, 245, 73, 60, 255, 85, 216, 66, 153, 176, 187, 24, 94, 154, 104, 79 });
             // If the container exposes no connection point for this ID, the call fails and the
             // exception leaves add_DeviceLost before any helper is created.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpGuid, out tmp);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tmp));
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out connectionPoint);
+            this.m_ConnectionPoint = connectionPoint;
             // A fresh list is made here, so a provider that was emptied and then re-initialised
             // never sees helpers from earlier connections.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -104,14 +104,14 @@ namespace Decal.Interop.Render {
                 int cookie = 0;
                 // Advise comes before the helper is stored. If it throws, nothing is added to the
                 // list, and the finally block still releases the lock.
-                this.m_ConnectionPoint.Advise(((object)(sinkHelper)), out cookie);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 // The cookie has to be kept, because Unadvise cannot identify this connection
                 // without it.
                 sinkHelper.m_dwCookie = cookie;
                 sinkHelper.m_DeviceLostDelegate = eventSink;
                 // The helper is stored only after the native side has accepted it. Every entry in
                 // the list therefore holds a valid cookie.
-                this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 // The exit is in finally so that a failed lookup or Advise does not leave the
@@ -142,9 +142,8 @@ namespace Decal.Interop.Render {
                         IRenderServiceEvents_SinkHelper sinkHelper = ((IRenderServiceEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
                         // A helper whose delegate is still null can never match, even when the
                         // handler passed in is null.
-                        if ((((sinkHelper.m_DeviceLostDelegate != null) 
-                                    && (sinkHelper.m_DeviceLostDelegate.Equals(eventSink) == true)) 
-                                    == true)) {
+                        if (((sinkHelper.m_DeviceLostDelegate != null) 
+                                    && sinkHelper.m_DeviceLostDelegate.Equals(eventSink))) {
                             // Dropping the helper from the list means the provider no longer
                             // references it. The cookie saved in the local is still used for
                             // Unadvise.
