@@ -54,7 +54,7 @@ namespace Decal.Interop.Render
         /// Flag 0x40 is FHidden. It only hides this method from type-library browsers; the method
         /// can still be called.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60020001), TypeLibFunc((short) 0x40)]
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60020001), TypeLibFunc(TypeLibFuncFlags.FHidden)]
         public virtual extern void SetSurface([In, MarshalAs(UnmanagedType.IUnknown)] object pSurface);
         [DispId(0x6002000f), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void TilePortalImage([In] int lPortalFile, ref tagRECT DestArea);
