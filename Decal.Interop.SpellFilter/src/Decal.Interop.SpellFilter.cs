@@ -102,7 +102,7 @@ namespace Decal.Interop.SpellFilter
         /// other add or remove calls. Each call advises a separate helper, so adding the same
         /// handler twice makes it run twice per event.
         /// </summary>
-        public void add_Login(_ISpellsEvents_LoginEventHandler sender)
+        public void add_Login(_ISpellsEvents_LoginEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -115,9 +115,9 @@ namespace Decal.Interop.SpellFilter
                 int cookie = 0;
                 this.m_ConnectionPoint.Advise(helper, out cookie);
                 helper.m_dwCookie = cookie;
-                // helper.m_LoginDelegate is still null here, so Combine returns sender itself.
+                // helper.m_LoginDelegate is still null here, so Combine returns handler itself.
                 // That is what lets remove_Login find it later with Equals.
-                helper.m_LoginDelegate = (_ISpellsEvents_LoginEventHandler) Delegate.Combine((Delegate) helper.m_LoginDelegate, (Delegate) sender);
+                helper.m_LoginDelegate = (_ISpellsEvents_LoginEventHandler) Delegate.Combine(helper.m_LoginDelegate, handler);
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
@@ -129,7 +129,7 @@ namespace Decal.Interop.SpellFilter
         /// <summary>
         /// Same pattern as add_Login, for the Spellbook_Add event.
         /// </summary>
-        public void add_Spellbook_Add(_ISpellsEvents_Spellbook_AddEventHandler sender)
+        public void add_Spellbook_Add(_ISpellsEvents_Spellbook_AddEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -142,7 +142,7 @@ namespace Decal.Interop.SpellFilter
                 int cookie = 0;
                 this.m_ConnectionPoint.Advise(helper, out cookie);
                 helper.m_dwCookie = cookie;
-                helper.m_Spellbook_AddDelegate = (_ISpellsEvents_Spellbook_AddEventHandler) Delegate.Combine((Delegate) helper.m_Spellbook_AddDelegate, (Delegate) sender);
+                helper.m_Spellbook_AddDelegate = (_ISpellsEvents_Spellbook_AddEventHandler) Delegate.Combine(helper.m_Spellbook_AddDelegate, handler);
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
@@ -154,7 +154,7 @@ namespace Decal.Interop.SpellFilter
         /// <summary>
         /// Same pattern as add_Login, for the Spellbook_Delete event.
         /// </summary>
-        public void add_Spellbook_Delete(_ISpellsEvents_Spellbook_DeleteEventHandler sender)
+        public void add_Spellbook_Delete(_ISpellsEvents_Spellbook_DeleteEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -167,7 +167,7 @@ namespace Decal.Interop.SpellFilter
                 int cookie = 0;
                 this.m_ConnectionPoint.Advise(helper, out cookie);
                 helper.m_dwCookie = cookie;
-                helper.m_Spellbook_DeleteDelegate = (_ISpellsEvents_Spellbook_DeleteEventHandler) Delegate.Combine((Delegate) helper.m_Spellbook_DeleteDelegate, (Delegate) sender);
+                helper.m_Spellbook_DeleteDelegate = (_ISpellsEvents_Spellbook_DeleteEventHandler) Delegate.Combine(helper.m_Spellbook_DeleteDelegate, handler);
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
@@ -246,11 +246,11 @@ namespace Decal.Interop.SpellFilter
         }
 
         /// <summary>
-        /// Detaches the first helper whose Login delegate equals sender, undoing one subscription
+        /// Detaches the first helper whose Login delegate equals handler, undoing one subscription
         /// per call. Removing a handler that was never added, or calling this with no helpers, does
         /// nothing.
         /// </summary>
-        public void remove_Login(_ISpellsEvents_LoginEventHandler sender)
+        public void remove_Login(_ISpellsEvents_LoginEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -264,7 +264,7 @@ namespace Decal.Interop.SpellFilter
                         do
                         {
                             _ISpellsEvents_SinkHelper helper = (_ISpellsEvents_SinkHelper) this.m_aEventSinkHelpers[index];
-                            if ((helper.m_LoginDelegate != null) && helper.m_LoginDelegate.Equals(sender))
+                            if ((helper.m_LoginDelegate != null) && helper.m_LoginDelegate.Equals(handler))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -295,7 +295,7 @@ namespace Decal.Interop.SpellFilter
         /// <summary>
         /// Same as remove_Login, matching on the Spellbook_Add delegate.
         /// </summary>
-        public void remove_Spellbook_Add(_ISpellsEvents_Spellbook_AddEventHandler sender)
+        public void remove_Spellbook_Add(_ISpellsEvents_Spellbook_AddEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -309,7 +309,7 @@ namespace Decal.Interop.SpellFilter
                         do
                         {
                             _ISpellsEvents_SinkHelper helper = (_ISpellsEvents_SinkHelper) this.m_aEventSinkHelpers[index];
-                            if ((helper.m_Spellbook_AddDelegate != null) && helper.m_Spellbook_AddDelegate.Equals(sender))
+                            if ((helper.m_Spellbook_AddDelegate != null) && helper.m_Spellbook_AddDelegate.Equals(handler))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -336,7 +336,7 @@ namespace Decal.Interop.SpellFilter
         /// <summary>
         /// Same as remove_Login, matching on the Spellbook_Delete delegate.
         /// </summary>
-        public void remove_Spellbook_Delete(_ISpellsEvents_Spellbook_DeleteEventHandler sender)
+        public void remove_Spellbook_Delete(_ISpellsEvents_Spellbook_DeleteEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -350,7 +350,7 @@ namespace Decal.Interop.SpellFilter
                         do
                         {
                             _ISpellsEvents_SinkHelper helper = (_ISpellsEvents_SinkHelper) this.m_aEventSinkHelpers[index];
-                            if ((helper.m_Spellbook_DeleteDelegate != null) && helper.m_Spellbook_DeleteDelegate.Equals(sender))
+                            if ((helper.m_Spellbook_DeleteDelegate != null) && helper.m_Spellbook_DeleteDelegate.Equals(handler))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
