@@ -90,7 +90,7 @@ namespace Decal.Interop.Render {
         /// Adding the same handler twice creates two helpers and two connections, so it is invoked
         /// twice per event.
         /// </summary>
-        public void add_DeviceLost(IRenderServiceEvents_DeviceLostEventHandler eventSink) {
+        public void add_DeviceLost(IRenderServiceEvents_DeviceLostEventHandler handler) {
             // Locking on the provider keeps add and remove from interleaving. Neither can see the
             // list or connection point half-built or half-torn-down.
             System.Threading.Monitor.Enter(this);
@@ -108,7 +108,7 @@ namespace Decal.Interop.Render {
                 // The cookie has to be kept, because Unadvise cannot identify this connection
                 // without it.
                 sinkHelper.m_dwCookie = cookie;
-                sinkHelper.m_DeviceLostDelegate = eventSink;
+                sinkHelper.m_DeviceLostDelegate = handler;
                 // The helper is stored only after the native side has accepted it. Every entry in
                 // the list therefore holds a valid cookie.
                 this.m_aEventSinkHelpers.Add(sinkHelper);
@@ -125,7 +125,7 @@ namespace Decal.Interop.Render {
         /// method, so an equal delegate instance works as well as the original. If the handler was
         /// added more than once, only the first matching helper is removed per call.
         /// </summary>
-        public void remove_DeviceLost(IRenderServiceEvents_DeviceLostEventHandler eventSink) {
+        public void remove_DeviceLost(IRenderServiceEvents_DeviceLostEventHandler handler) {
             System.Threading.Monitor.Enter(this);
             try {
                 // The list is null before any add and after the last removal. Removing in either
@@ -143,7 +143,7 @@ namespace Decal.Interop.Render {
                         // A helper whose delegate is still null can never match, even when the
                         // handler passed in is null.
                         if (((sinkHelper.m_DeviceLostDelegate != null) 
-                                    && sinkHelper.m_DeviceLostDelegate.Equals(eventSink))) {
+                                    && sinkHelper.m_DeviceLostDelegate.Equals(handler))) {
                             // Dropping the helper from the list means the provider no longer
                             // references it. The cookie saved in the local is still used for
                             // Unadvise.
@@ -250,17 +250,17 @@ namespace Decal.Interop.Render {
     /// <summary>
     /// Class implementing Decal.Interop.Render.HUDBackground
     /// </summary>
-    [System.Runtime.InteropServices.TypeLibType(((short)(2)))]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     [System.Runtime.InteropServices.Guid("218432A3-8960-4D91-BBC6-8CDC105C191E")]
     [System.Runtime.InteropServices.ComImport()]
-    [System.Runtime.InteropServices.ClassInterface(((short)(0)))]
+    [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
     public class HUDBackgroundClass : IHUDBackground, HUDBackground {
 
         /// <summary>
         /// Method IRenderTarget.SetSurface
         /// </summary>
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [System.Runtime.InteropServices.TypeLibFunc(((short)(64)))]
+        [System.Runtime.InteropServices.TypeLibFunc(System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         [System.Runtime.InteropServices.DispId(1610743809)]
         public virtual extern void SetSurface(
                 [System.Runtime.InteropServices.In()]
@@ -394,17 +394,17 @@ namespace Decal.Interop.Render {
     /// <summary>
     /// Class implementing Decal.Interop.Render.HUDView
     /// </summary>
-    [System.Runtime.InteropServices.TypeLibType(((short)(2)))]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     [System.Runtime.InteropServices.Guid("EF810EF1-C843-4563-A3DE-19CE8BEEEEC0")]
     [System.Runtime.InteropServices.ComImport()]
-    [System.Runtime.InteropServices.ClassInterface(((short)(0)))]
+    [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
     public class HUDViewClass : IHUDView, HUDView {
 
         /// <summary>
         /// Method IRenderTarget.SetSurface
         /// </summary>
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [System.Runtime.InteropServices.TypeLibFunc(((short)(64)))]
+        [System.Runtime.InteropServices.TypeLibFunc(System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         [System.Runtime.InteropServices.DispId(1610743809)]
         public virtual extern void SetSurface(
                 [System.Runtime.InteropServices.In()]
@@ -572,7 +572,7 @@ namespace Decal.Interop.Render {
     /// <summary>
     /// Interface definition for Decal.Interop.Render.IHUDBackground
     /// </summary>
-    [System.Runtime.InteropServices.TypeLibType(((short)(4288)))]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable | System.Runtime.InteropServices.TypeLibTypeFlags.FNonExtensible | System.Runtime.InteropServices.TypeLibTypeFlags.FDual)]
     [System.Runtime.InteropServices.Guid("1B0AEBBF-D785-430F-B5B2-94FB0FABC2AF")]
     [System.Runtime.InteropServices.ComImport()]
     public interface IHUDBackground : Decal.Interop.Render.IRenderTarget {
@@ -581,7 +581,7 @@ namespace Decal.Interop.Render {
         /// Interface definition for Decal.Interop.Render.IRenderTarget.SetSurface
         /// </summary>
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [System.Runtime.InteropServices.TypeLibFunc(((short)(64)))]
+        [System.Runtime.InteropServices.TypeLibFunc(System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         [System.Runtime.InteropServices.DispId(1610743809)]
         void SetSurface(
                 [System.Runtime.InteropServices.In()]

@@ -51,8 +51,8 @@ namespace Decal.Interop.Render
         [return: MarshalAs(UnmanagedType.IUnknown)]
         public virtual extern object GetSurface();
         /// <summary>
-        /// Flag 0x40 is FHidden. It only hides this method from type-library browsers; the method
-        /// can still be called.
+        /// FHidden only hides this method from type-library browsers; the method can still be
+        /// called.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60020001), TypeLibFunc(TypeLibFuncFlags.FHidden)]
         public virtual extern void SetSurface([In, MarshalAs(UnmanagedType.IUnknown)] object pSurface);
