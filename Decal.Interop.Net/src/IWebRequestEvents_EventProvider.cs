@@ -11,8 +11,8 @@ namespace Decal.Interop.Net
 
         private void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint tmpConnectionPoint = null;
-            System.Guid tmpIID = new System.Guid(new byte[]
+            System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
+            System.Guid iid = new System.Guid(new byte[]
             {
                     220, 
                     56, 
@@ -32,8 +32,8 @@ namespace Decal.Interop.Net
                     88
             }
             );
-            ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(m_ConnectionPointContainer)).FindConnectionPoint(ref tmpIID, out tmpConnectionPoint);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tmpConnectionPoint));
+            m_ConnectionPointContainer.FindConnectionPoint(ref iid, out connectionPoint);
+            m_ConnectionPoint = connectionPoint;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -47,12 +47,12 @@ namespace Decal.Interop.Net
                     Init();
                 }
 
-                IWebRequestEvents_SinkHelper tmpSinkHelper = new IWebRequestEvents_SinkHelper();
-                int tmpCookie = 0;
-                ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(m_ConnectionPoint)).Advise(tmpSinkHelper, out tmpCookie);
-                tmpSinkHelper.m_dwCookie = tmpCookie;
-                tmpSinkHelper.m_BeginDelegate = value;
-                m_aEventSinkHelpers.Add(tmpSinkHelper);
+                IWebRequestEvents_SinkHelper sinkHelper = new IWebRequestEvents_SinkHelper();
+                int cookie = 0;
+                m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_BeginDelegate = value;
+                m_aEventSinkHelpers.Add(sinkHelper);
             }
 
             finally
@@ -68,19 +68,19 @@ namespace Decal.Interop.Net
             {
                 if ((m_aEventSinkHelpers != null))
                 {
-                    int tmpCount = m_aEventSinkHelpers.Count;
+                    int count = m_aEventSinkHelpers.Count;
                     int i = 0;
-                    if ((0 < tmpCount))
+                    if ((0 < count))
                     {
                         do
                         {
-                            IWebRequestEvents_SinkHelper tmpSinkHelper = ((IWebRequestEvents_SinkHelper)(m_aEventSinkHelpers[i]));
-                            if (((tmpSinkHelper.m_BeginDelegate != null) 
-                                        && (tmpSinkHelper.m_BeginDelegate.Equals(value) == true)))
+                            IWebRequestEvents_SinkHelper sinkHelper = ((IWebRequestEvents_SinkHelper)(m_aEventSinkHelpers[i]));
+                            if (((sinkHelper.m_BeginDelegate != null) 
+                                        && (sinkHelper.m_BeginDelegate.Equals(value))))
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
-                                m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
-                                if ((tmpCount == 1))
+                                m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                                if ((count == 1))
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
@@ -90,7 +90,7 @@ namespace Decal.Interop.Net
                             }
                             i = (i + 1);
                         }
-                        while ((i < tmpCount));
+                        while ((i < count));
                     }
                 }
             }
@@ -111,12 +111,12 @@ namespace Decal.Interop.Net
                     Init();
                 }
 
-                IWebRequestEvents_SinkHelper tmpSinkHelper = new IWebRequestEvents_SinkHelper();
-                int tmpCookie = 0;
-                ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(m_ConnectionPoint)).Advise(tmpSinkHelper, out tmpCookie);
-                tmpSinkHelper.m_dwCookie = tmpCookie;
-                tmpSinkHelper.m_EndDelegate = value;
-                m_aEventSinkHelpers.Add(tmpSinkHelper);
+                IWebRequestEvents_SinkHelper sinkHelper = new IWebRequestEvents_SinkHelper();
+                int cookie = 0;
+                m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_EndDelegate = value;
+                m_aEventSinkHelpers.Add(sinkHelper);
             }
 
             finally
@@ -132,19 +132,19 @@ namespace Decal.Interop.Net
             {
                 if ((m_aEventSinkHelpers != null))
                 {
-                    int tmpCount = m_aEventSinkHelpers.Count;
+                    int count = m_aEventSinkHelpers.Count;
                     int i = 0;
-                    if ((0 < tmpCount))
+                    if ((0 < count))
                     {
                         do
                         {
-                            IWebRequestEvents_SinkHelper tmpSinkHelper = ((IWebRequestEvents_SinkHelper)(m_aEventSinkHelpers[i]));
-                            if (((tmpSinkHelper.m_EndDelegate != null) 
-                                        && (tmpSinkHelper.m_EndDelegate.Equals(value) == true)))
+                            IWebRequestEvents_SinkHelper sinkHelper = ((IWebRequestEvents_SinkHelper)(m_aEventSinkHelpers[i]));
+                            if (((sinkHelper.m_EndDelegate != null) 
+                                        && (sinkHelper.m_EndDelegate.Equals(value))))
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
-                                m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
-                                if ((tmpCount == 1))
+                                m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                                if ((count == 1))
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
@@ -154,7 +154,7 @@ namespace Decal.Interop.Net
                             }
                             i = (i + 1);
                         }
-                        while ((i < tmpCount));
+                        while ((i < count));
                     }
                 }
             }
@@ -196,11 +196,11 @@ namespace Decal.Interop.Net
             {
                 if ((m_ConnectionPoint != null))
                 {
-                    int tmpCount = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < tmpCount; i++)
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
                     {
-                        IWebRequestEvents_SinkHelper tmpSinkHelper = ((IWebRequestEvents_SinkHelper)(m_aEventSinkHelpers[i]));
-                        m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
+                        IWebRequestEvents_SinkHelper sinkHelper = ((IWebRequestEvents_SinkHelper)(m_aEventSinkHelpers[i]));
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                     }
                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                 }
