@@ -10,7 +10,7 @@ namespace Decal.Interop.Net
     /// dispatches by DispId, so DispIds and member order must keep matching the type library or
     /// calls land on the wrong slot.
     /// </summary>
-    [TypeLibType((short)0x1040), Guid("23EE0804-EAC7-493B-BB9D-2298FD44FFA1")]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual), Guid("23EE0804-EAC7-493B-BB9D-2298FD44FFA1")]
     [ComImport]
     public interface IMessage
     {
@@ -42,7 +42,7 @@ namespace Decal.Interop.Net
                 object vElement]
         {
             [DispId(0x60020002)]
-            [TypeLibFunc((short)0x100)]
+            [TypeLibFunc(TypeLibFuncFlags.FDefaultCollelem)]
             [MethodImpl(MethodImplOptions.InternalCall)]
             [return: MarshalAs(UnmanagedType.Struct)]
             get;
@@ -68,7 +68,7 @@ namespace Decal.Interop.Net
         /// </summary>
         [DispId(0x60020003)]
         [SpecialName]
-        [TypeLibFunc((short)0x100)]
+        [TypeLibFunc(TypeLibFuncFlags.FDefaultCollelem)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         IMessageMember get_Struct(
@@ -100,7 +100,7 @@ namespace Decal.Interop.Net
     /// interface layout for ComImport types follows this declaration order, so the repeated members
     /// must stay ahead of Begin.
     /// </summary>
-    [TypeLibType((short)0x1040), Guid("38AFE740-9189-4F7C-8DE2-E61087DD9F19")]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual), Guid("38AFE740-9189-4F7C-8DE2-E61087DD9F19")]
     [ComImport]
     public interface IMessage2 : IMessage
     {
@@ -128,7 +128,7 @@ namespace Decal.Interop.Net
                 object vElement]
         {
             [DispId(0x60020002)]
-            [TypeLibFunc((short)0x100)]
+            [TypeLibFunc(TypeLibFuncFlags.FDefaultCollelem)]
             [MethodImpl(MethodImplOptions.InternalCall)]
             [return: MarshalAs(UnmanagedType.Struct)]
             get;
@@ -149,7 +149,7 @@ namespace Decal.Interop.Net
         /// </summary>
         [DispId(0x60020003)]
         [SpecialName]
-        [TypeLibFunc((short)0x100)]
+        [TypeLibFunc(TypeLibFuncFlags.FDefaultCollelem)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         new IMessageMember get_Struct(
@@ -186,7 +186,7 @@ namespace Decal.Interop.Net
     #endregion
 
     #region IMessageFactory
-    [TypeLibType((short)0x1040), Guid("2D030423-5D22-4100-8C3A-6BF721C4DE50")]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual), Guid("2D030423-5D22-4100-8C3A-6BF721C4DE50")]
     [ComImport]
     public interface IMessageFactory
     {
@@ -207,7 +207,7 @@ namespace Decal.Interop.Net
     #endregion
 
     #region IMessageIterator
-    [TypeLibType((short)0x1040), Guid("853BFE61-6C14-4244-8B96-96F0C9647DE6")]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual), Guid("853BFE61-6C14-4244-8B96-96F0C9647DE6")]
     [ComImport]
     public interface IMessageIterator
     {
@@ -271,7 +271,7 @@ namespace Decal.Interop.Net
     /// <summary>
     /// A nested structure or array inside a message. vIndex is a VARIANT, like the one on IMessage.
     /// </summary>
-    [TypeLibType((short)0x1040), Guid("05D14E34-0A23-4A9F-95CF-9DB24B3CFB9F")]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual), Guid("05D14E34-0A23-4A9F-95CF-9DB24B3CFB9F")]
     [ComImport]
     public interface IMessageMember
     {
@@ -283,7 +283,7 @@ namespace Decal.Interop.Net
                 object vIndex]
         {
             [DispId(0x60020000)]
-            [TypeLibFunc((short)0x100)]
+            [TypeLibFunc(TypeLibFuncFlags.FDefaultCollelem)]
             [MethodImpl(MethodImplOptions.InternalCall)]
             [return: MarshalAs(UnmanagedType.Struct)]
             get;
@@ -326,7 +326,7 @@ namespace Decal.Interop.Net
                 object vIndex);
 
         [DispId(0x60020002)]
-        [TypeLibFunc((short)0x100)]
+        [TypeLibFunc(TypeLibFuncFlags.FDefaultCollelem)]
         [SpecialName]
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
@@ -345,11 +345,11 @@ namespace Decal.Interop.Net
 
     #region INetService
     /// <summary>
-    /// InterfaceType 1 is InterfaceIsIUnknown, a vtable-only interface without DispIds. Here method
-    /// order alone defines the binding.
+    /// InterfaceIsIUnknown makes this a vtable-only interface without DispIds. Here method order
+    /// alone defines the binding.
     /// </summary>
     [Guid("AA405035-E001-4CC3-B43A-156206843D64")]
-    [ComImport, InterfaceType((short)1)]
+    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface INetService
     {
         #region Interface Methods
@@ -370,7 +370,7 @@ namespace Decal.Interop.Net
     /// <summary>
     /// Older filter contract. It takes the IMessage form and has no direction split.
     /// </summary>
-    [TypeLibType((short)0x1040), Guid("B04FC03E-504A-4711-AB82-6258149AB8E9")]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual), Guid("B04FC03E-504A-4711-AB82-6258149AB8E9")]
     [ComImport]
     public interface INetworkFilter
     {
@@ -390,7 +390,7 @@ namespace Decal.Interop.Net
     /// by direction, and Initialize/Terminate bracket the filter's lifetime.
     /// </summary>
     [Guid("07F65937-387A-4539-8745-5603A2E029B1")]
-    [ComImport, InterfaceType((short)1)]
+    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface INetworkFilter2
     {
         #region Interface Methods
@@ -419,7 +419,7 @@ namespace Decal.Interop.Net
     #endregion
 
     #region IWebRequest
-    [TypeLibType((short)0x1040), Guid("03F3E2D0-7026-4C11-988A-4B3C58C71917")]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual), Guid("03F3E2D0-7026-4C11-988A-4B3C58C71917")]
     [ComImport]
     public interface IWebRequest
     {
@@ -449,11 +449,11 @@ namespace Decal.Interop.Net
 
     #region IWebRequestEvents
     /// <summary>
-    /// InterfaceType 2 is InterfaceIsIDispatch. This is an outgoing event interface, and the
-    /// component calls it by DispId 1 (Begin) and 2 (End).
+    /// InterfaceIsIDispatch: this is an outgoing event interface, and the component calls it by
+    /// DispId 1 (Begin) and 2 (End).
     /// </summary>
-    [TypeLibType((short)0x1000), Guid("EEFA38DC-15B2-4232-B5BE-5A9ECB8E1A58")]
-    [ComImport, InterfaceType((short)2)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable), Guid("EEFA38DC-15B2-4232-B5BE-5A9ECB8E1A58")]
+    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IWebRequestEvents
     {
         #region Interface Methods
@@ -500,11 +500,11 @@ namespace Decal.Interop.Net
 
     #region MessageRootClass
     /// <summary>
-    /// ClassInterface 0 is None, so the coclass exposes only the interfaces it lists. The extern
+    /// With ClassInterfaceType.None the coclass exposes only the interfaces it lists. The extern
     /// members forward to the COM object.
     /// </summary>
     [Guid("7A85E352-B133-4AB5-A9DA-85978005BF88")]
-    [ClassInterface((short)0)]
+    [ClassInterface(ClassInterfaceType.None)]
     [ComImport]
     public class MessageRootClass : IMessageIterator, MessageRoot
     {
@@ -566,8 +566,8 @@ namespace Decal.Interop.Net
     #endregion
 
     #region NetServiceClass
-    [TypeLibType((short)2), Guid("C8C406F8-BA2E-4964-8B04-FF38394A8E0E")]
-    [ClassInterface((short)0)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("C8C406F8-BA2E-4964-8B04-FF38394A8E0E")]
+    [ClassInterface(ClassInterfaceType.None)]
     [ComImport]
     public class NetServiceClass : INetService, NetService
     {
@@ -600,8 +600,8 @@ namespace Decal.Interop.Net
     /// The source-interface string is a double-NUL-terminated list of event interfaces. Through
     /// IWebRequestEvents_Event, .NET can hook Begin/End with delegates.
     /// </summary>
-    [ComImport, TypeLibType((short)2)]
-    [ClassInterface((short)0)]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate)]
+    [ClassInterface(ClassInterfaceType.None)]
     [Guid("15631E36-55CB-4D16-ADE7-74D9F8A5F4B6")]
     [ComSourceInterfaces("Decal.Interop.Net.IWebRequestEvents\0\0")]
     public class WebRequestClass : IWebRequest, WebRequest, IWebRequestEvents_Event
@@ -631,23 +631,20 @@ namespace Decal.Interop.Net
     /// <summary>
     /// Receives events from the COM connection point and forwards them to the attached delegates.
     /// </summary>
-    [TypeLibType((short)0x0010)]
-    [ClassInterface((short)0)]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ClassInterface(ClassInterfaceType.None)]
     public sealed class IWebRequestEvents_SinkHelper : IWebRequestEvents
     {
+        #region Fields
         /// <summary>
         /// Cookie returned by the connection point's Advise, kept so that Unadvise can disconnect
         /// later. 0 means not connected.
         /// </summary>
-        public 
-        #region Fields
-        int m_dwCookie;
+        public int m_dwCookie;
 
-        public 
-        IWebRequestEvents_BeginEventHandler m_BeginDelegate;
+        public IWebRequestEvents_BeginEventHandler m_BeginDelegate;
 
-        public 
-        IWebRequestEvents_EndEventHandler m_EndDelegate;
+        public IWebRequestEvents_EndEventHandler m_EndDelegate;
 
         #endregion
 
@@ -663,11 +660,11 @@ namespace Decal.Interop.Net
             }
         }
 
-        public void End(int a, string b)
+        public void End(int nResultCode, string strText)
         {
             if (m_EndDelegate != null)
             {
-                m_EndDelegate(a, b);
+                m_EndDelegate(nResultCode, strText);
             }
         }
 
