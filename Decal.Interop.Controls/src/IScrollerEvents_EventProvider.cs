@@ -21,10 +21,10 @@ namespace Decal.Interop.Controls
 		/// </summary>
 		private void Init()
 		{
-			IConnectionPoint tmpConnectionPoint = null;
-			Guid tmpIID = new Guid(0xDEE67370, 0x16C9, 0x4F81, 0x80, 0xCC, 0x1F, 0x1B, 0x61, 0x11, 0x22, 0x99);
-			m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out tmpConnectionPoint);
-			m_ConnectionPoint = tmpConnectionPoint;
+			IConnectionPoint connectionPoint = null;
+			Guid iid = new Guid(0xDEE67370, 0x16C9, 0x4F81, 0x80, 0xCC, 0x1F, 0x1B, 0x61, 0x11, 0x22, 0x99);
+			m_ConnectionPointContainer.FindConnectionPoint(ref iid, out connectionPoint);
+			m_ConnectionPoint = connectionPoint;
 			m_aEventSinkHelpers = new ArrayList();
 		}
 
@@ -39,12 +39,12 @@ namespace Decal.Interop.Controls
 				{
 					if (m_ConnectionPoint == null)
 						Init();
-					IScrollerEvents_SinkHelper tmpSinkHelper = new IScrollerEvents_SinkHelper();
-					int tmpCookie;
-					m_ConnectionPoint.Advise(tmpSinkHelper, out tmpCookie);
-					tmpSinkHelper.m_dwCookie = tmpCookie;
-					tmpSinkHelper.m_DestroyDelegate = value;
-					m_aEventSinkHelpers.Add(tmpSinkHelper);
+					IScrollerEvents_SinkHelper sinkHelper = new IScrollerEvents_SinkHelper();
+					int cookie;
+					m_ConnectionPoint.Advise(sinkHelper, out cookie);
+					sinkHelper.m_dwCookie = cookie;
+					sinkHelper.m_DestroyDelegate = value;
+					m_aEventSinkHelpers.Add(sinkHelper);
 				}
 			}
 			remove
@@ -56,11 +56,11 @@ namespace Decal.Interop.Controls
 					int cnt = m_aEventSinkHelpers.Count, i = 0;
 					for (; i < cnt; i++)
 					{
-						IScrollerEvents_SinkHelper tmpSinkHelper = (IScrollerEvents_SinkHelper)m_aEventSinkHelpers[i];
-						if (tmpSinkHelper.m_DestroyDelegate != null && tmpSinkHelper.m_DestroyDelegate.Equals(value))
+						IScrollerEvents_SinkHelper sinkHelper = (IScrollerEvents_SinkHelper)m_aEventSinkHelpers[i];
+						if (sinkHelper.m_DestroyDelegate != null && sinkHelper.m_DestroyDelegate.Equals(value))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
-							m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
+							m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 							if (cnt == 1)
 							{
 								Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -85,12 +85,12 @@ namespace Decal.Interop.Controls
 				{
 					if (m_ConnectionPoint == null)
 						Init();
-					IScrollerEvents_SinkHelper tmpSinkHelper = new IScrollerEvents_SinkHelper();
-					int tmpCookie;
-					m_ConnectionPoint.Advise(tmpSinkHelper, out tmpCookie);
-					tmpSinkHelper.m_dwCookie = tmpCookie;
-					tmpSinkHelper.m_ChangeDelegate = value;
-					m_aEventSinkHelpers.Add(tmpSinkHelper);
+					IScrollerEvents_SinkHelper sinkHelper = new IScrollerEvents_SinkHelper();
+					int cookie;
+					m_ConnectionPoint.Advise(sinkHelper, out cookie);
+					sinkHelper.m_dwCookie = cookie;
+					sinkHelper.m_ChangeDelegate = value;
+					m_aEventSinkHelpers.Add(sinkHelper);
 				}
 			}
 			remove
@@ -102,11 +102,11 @@ namespace Decal.Interop.Controls
 					int cnt = m_aEventSinkHelpers.Count, i = 0;
 					for (; i < cnt; i++)
 					{
-						IScrollerEvents_SinkHelper tmpSinkHelper = (IScrollerEvents_SinkHelper)m_aEventSinkHelpers[i];
-						if (tmpSinkHelper.m_ChangeDelegate != null && tmpSinkHelper.m_ChangeDelegate.Equals(value))
+						IScrollerEvents_SinkHelper sinkHelper = (IScrollerEvents_SinkHelper)m_aEventSinkHelpers[i];
+						if (sinkHelper.m_ChangeDelegate != null && sinkHelper.m_ChangeDelegate.Equals(value))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
-							m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
+							m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 							if (cnt == 1)
 							{
 								Marshal.ReleaseComObject(m_ConnectionPoint);
