@@ -33,9 +33,9 @@ namespace Decal.Interop.Inject
     }
 
     /// <summary>
-    /// InterfaceIsIDispatch makes this a pure dispinterface, so events arrive by DispId and declaration
-    /// order does not matter. PreserveSig stops the runtime from turning return values into HRESULT
-    /// exceptions.
+    /// InterfaceIsIDispatch makes this a pure dispinterface, so events arrive by DispId and
+    /// declaration order does not matter. PreserveSig stops the runtime from turning return values
+    /// into HRESULT exceptions.
     /// </summary>
     [ComImport, Guid("4B7B19D5-61A2-4AB0-8B1B-381A303A937F"), TypeLibType(TypeLibTypeFlags.FDispatchable), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IViewEvents
@@ -63,8 +63,8 @@ namespace Decal.Interop.Inject
     public delegate void IViewEvents_SizingEventHandler([In] int left, int top, int width, int height);
 
     /// <summary>
-    /// InterfaceIsIUnknown makes this an IUnknown-only vtable interface, so the position of each method
-    /// is its slot number. Reordering or inserting members breaks calls from native code.
+    /// InterfaceIsIUnknown makes this an IUnknown-only vtable interface, so the position of each
+    /// method is its slot number. Reordering or inserting members breaks calls from native code.
     /// </summary>
     [Guid("A68BE455-C241-49C5-9F8A-070E4CBE430F"), ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface IWindowsMessageSink

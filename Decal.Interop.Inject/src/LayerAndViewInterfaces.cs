@@ -320,8 +320,8 @@ namespace Decal.Interop.Inject
     public interface IPluginSite
     {
         /// <summary>
-        /// TypeLibFuncFlags.FHidden marks this member as hidden in the type library; it is still a vtable
-        /// slot and must stay first.
+        /// TypeLibFuncFlags.FHidden marks this member as hidden in the type library; it is still a
+        /// vtable slot and must stay first.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         [TypeLibFunc(TypeLibFuncFlags.FHidden)]
